@@ -1,0 +1,101 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Data.SqlClient;
+using DallaVan.BLL;
+using DallaVan.Lib;
+
+public partial class Stuff_Birthday_InfoList : ParentPage
+{
+    public int RecordCount;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!Page.IsPostBack)
+        {
+            DepartmentBLL dbll = new DepartmentBLL(this.Page);
+            ViewState["level"] = 0;
+            base.BindDepartment(dbll.GetList(), 0, dlDeprt);
+            dbll.Close();
+            dbll.Dispose();
+            BindEmployee();
+        }
+    }
+
+    #region 用户绑定
+    public void BindEmployee()
+    {
+        // Each bound is rebuilt in the year of that person's own birthday, so only month and day
+        // are compared. For example, 1985-03-10 falls inside 03-01 to 03-31. A range whose start
+        // comes after its end, such as 12-20 to 01-10, matches no rows.
+        string sql = @"select u.Sid,u.Username,p.Name,p.Sex,p.Birthday,
+d.Name dName from UserInfo u left join PerInfo p on u.Sid=p.UserSid left join Department d on p.DepartSid=d.Sid
+where IsActive=1 and birthday between
+cast(cast(datepart(year,Birthday) as varchar)+'-'+@FMonth+'-'+@FDay as datetime) and cast(cast(datepart(year,Birthday) as varchar)+'-'+@TMonth+'-'+@TDay as datetime)";
+
+        // A value of -1 means all departments, so no department filter is added.
+        if (dlDeprt.SelectedValue != "-1")
+        {
+            if (bnChk.Checked)
+            {
+                sql += " and p.DepartSid in (select Sid from getChild(@Depart))";
+            }
+            else
+            {
+                sql += " and p.DepartSid=@Depart";
+            }
+        }
+        if (txName.Text != "")
+        {
+            sql += " and p.Name like '%'+@Name+'%'";
+        }
+        // @Depart and @Name are always sent, even when the SQL does not use them.
+        SqlParameter[] parms = new SqlParameter[]
+        {
+            new SqlParameter("@FMonth", dlFMonth.SelectedValue),
+            new SqlParameter("@FDay", dlFDay.SelectedValue),
+            new SqlParameter("@TMonth", dlTMonth.SelectedValue),
+            new SqlParameter("@TDay", dlTDay.SelectedValue),
+            new SqlParameter("@Depart", dlDeprt.SelectedValue),
+            new SqlParameter("@Name", txName.Text)
+        };
+        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sql, parms).Tables[0];
+        this.GridView1.DataSource = dt;
+        this.GridView1.DataBind();
+        // This is the total number of matching rows, not the number on the current page.
+        RecordCount = dt.Rows.Count;
+    } 
+    #endregion
+
+    #region 表格翻页
+    protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
+    {
+        GridView1.PageIndex = e.NewPageIndex;
+        // The grid's data is not kept across postbacks, so it must be rebound after the page index
+        // changes.
+        BindEmployee();
+    } 
+    #endregion
+    #region 隐藏第一列
+    protected void GridView1_RowCreated(object sender, GridViewRowEventArgs e)
+    {
+        if ((e.Row.RowType == DataControlRowType.DataRow || e.Row.RowType == DataControlRowType.Header))
+        {
+            // The first column, Sid, is hidden in both the header and the data rows so the columns
+            // stay aligned.
+            e.Row.Cells[0].Visible = false;
+        }
+    } 
+    #endregion
+    protected void bnQuery_Click(object sender, EventArgs e)
+    {
+        BindEmployee();
+    }
+}

@@ -1,0 +1,97 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="InfoListF.aspx.cs" Inherits="DeskTop_News_InfoListF" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml" >
+<head id="Head1" runat="server">
+    <title>无标题页</title>
+    <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+</head>
+<body>
+    <form id="form1" runat="server">
+    <table width="100%">
+    <tr>
+    <td>
+    <table width="100%">
+    <tr>
+    <td>
+    <table width="100%">
+    <tr>
+    <td align=left height="26">
+        <asp:DropDownList ID="dlType" runat="server" AppendDataBoundItems="True">
+            <asp:ListItem Value="-1">全部</asp:ListItem>
+        </asp:DropDownList>
+        &nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; &nbsp; &nbsp; &nbsp; &nbsp; &nbsp;标题关键字：<asp:TextBox ID="txTitle" runat="server" CssClass="TxCss" Width="250px"></asp:TextBox>
+        </td>
+        </tr>
+        <tr>
+        <td align=left height="26">
+         发布时间： <input id="txFDate" name="txFDate" class="TxCss" type="text" value="<%=HttpUtility.HtmlAttributeEncode(FDate) %>" onfocus="setday(this)" readonly style="width:120px;height:16px" />&nbsp;&nbsp;到&nbsp;&nbsp;<input id="txTDate" name="txTDate" class="TxCss" type="text" value="<%=HttpUtility.HtmlAttributeEncode(TDate) %>" onfocus="setday(this)" readonly style="width:120px;height:16px" />
+        &nbsp;&nbsp;共<%=RecordCount %>条记录&nbsp;&nbsp;<asp:Button ID="bnQuery" runat="server" CssClass="BnCss" Text="查  询" OnClick="bnQuery_Click" />
+        &nbsp;<asp:Button ID="bnDel" runat="server" CssClass="BnCss" Text="批量删除" OnClick="bnDel_Click" />
+    </td>
+    </tr>
+    <tr>
+    <td>
+        <asp:GridView ID="GridView1" runat="server" AllowPaging="True" PageSize="12" AutoGenerateColumns="False"
+            BorderColor="#93BEE2" BorderWidth="1px" BorderStyle="None" Width="100%" CellPadding="0"
+            OnPageIndexChanging="GridView1_PageIndexChanging" OnRowCreated="GridView1_RowCreated">
+            <FooterStyle Font-Size="X-Small" HorizontalAlign="Right" BackColor="#E8F4FF" />
+            <AlternatingRowStyle BackColor="#E8F4FF" />
+            <HeaderStyle Font-Bold="True" ForeColor="White" BackColor="#337FB2" />
+            <PagerStyle Font-Size="X-Small" HorizontalAlign="Center" BackColor="#E8F4FF" />
+            <Columns>
+                <asp:BoundField DataField="Sid" />
+                <asp:TemplateField>
+                    <HeaderTemplate>
+								<INPUT id="chkselectall" type="checkbox" onclick="checkallorno(this)"/>
+								</HeaderTemplate>
+                    <ItemTemplate>
+									<asp:CheckBox ID="chkID" runat="server" />
+								</ItemTemplate>
+                    <HeaderStyle Width="3%" />
+                </asp:TemplateField>
+                <asp:TemplateField HeaderText="新闻标题">
+                    <ItemTemplate>
+                                    <a href="NewsView.aspx?Sid=<%# Eval("Sid") %>"><%# Eval("Title") %></a>
+                                </ItemTemplate>
+                    <ItemStyle Height="25px" />
+                    <HeaderStyle Height="25px" />
+                </asp:TemplateField>
+                <asp:BoundField HeaderText="新闻类别" DataField="Type" />
+                <asp:BoundField HeaderText="发布时间" DataField="PubDate" />
+                <asp:TemplateField HeaderText="查看">
+                    <ItemTemplate>
+                <a href="NewsView.aspx?Sid=<%# Eval("Sid") %>">查看</a>
+                </ItemTemplate>
+                    <ItemStyle HorizontalAlign="Center" />
+                    <HeaderStyle HorizontalAlign="Center" />
+                </asp:TemplateField>
+                <asp:TemplateField HeaderText="修改">
+                    <ItemTemplate>
+                <a href="InfoPub.aspx?edit=1&Sid=<%# Eval("Sid") %>">修改</a>
+                </ItemTemplate>
+                    <ItemStyle HorizontalAlign="Center" />
+                    <HeaderStyle HorizontalAlign="Center" />
+                </asp:TemplateField>
+                <asp:TemplateField HeaderText="删除">
+                    <ItemTemplate>
+                <a href="InfoListF.aspx?del=1&Sid=<%# Eval("Sid") %>" onclick="return confirm('确定要删除该新闻信息?')">删除</a>
+                </ItemTemplate>
+                    <ItemStyle HorizontalAlign="Center" />
+                    <HeaderStyle HorizontalAlign="Center" />
+                </asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+    </td>
+    </tr>
+    </table>
+    </td>
+    </tr>
+    </table>
+    </td>
+    </tr>
+    </table>
+    </form>
+</body>
+</html>

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" EnableEventValidation="false" AutoEventWireup="true" CodeFile="Main.aspx.cs" Inherits="Main"   %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml" >
+<head runat="server">
+    <title>无标题页</title>
+    <link href="Css/css.css" type="text/css" rel="stylesheet"/>
+</head>
+<body>
+</body>
+</html>

@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="NotLogin.aspx.cs" Inherits="NotLogin" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml" >
+<head runat="server">
+    <title>无标题页</title>
+    <script language="javascript">
+    alert("对不起,登录超时,请重新登录!");
+			window.top.navigate("index.aspx");
+		</script>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <div>
+    
+    </div>
+    </form>
+</body>
+</html>

@@ -1,0 +1,72 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TaskListR.aspx.cs" Inherits="Task_MyTask_TaskListR" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml" >
+<head runat="server">
+    <title>我订阅的任务</title>
+    <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+		<script language="javascript" src="../../Js/calendar.js" type="text/javascript"></script>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <table width="100%">
+    <tr>
+    <td>
+    <table width="100%">
+    <tr>
+    <td>
+    <table width="100%">
+    <tr>
+    <td>
+        <asp:TextBox ID="txTitle" runat="server" CssClass="TxCss" Width="200px"></asp:TextBox>
+        &nbsp;&nbsp; 创建时间：<input id="txFDate" name="txFDate" class="TxCss" type="text" value="<%=Server.HtmlEncode(FDate)%>" onfocus="setday(this)" readonly style="width:120px;height:16px" />
+        &nbsp;
+        到&nbsp;
+        <input id="txTDate" name="txTDate" class="TxCss" type="text" value="<%=Server.HtmlEncode(TDate)%>" onfocus="setday(this)" readonly style="width:120px;height:16px" />
+        &nbsp;
+        &nbsp;共<%=RecordCount%>条记录&nbsp;&nbsp;
+        <asp:Button ID="bnQuery" runat="server" CssClass="BnCss" Text="查  询" OnClick="bnQuery_Click" /></td>
+    </tr>
+    </table>
+    </td>
+    </tr>
+    <tr>
+    <td align=left>
+        <asp:GridView ID="GridView1" runat="server" AllowPaging="True" PageSize="12" AutoGenerateColumns="False"
+            BorderColor="#93BEE2" BorderWidth="1px" BorderStyle="None" Width="100%"
+            OnRowDataBound="GridView1_RowDataBound" OnPageIndexChanging="GridView1_PageIndexChanging">
+            <FooterStyle Font-Size="X-Small" HorizontalAlign="Right" BackColor="#E8F4FF" />
+            <AlternatingRowStyle BackColor="#E8F4FF" />
+            <HeaderStyle Font-Bold="True" ForeColor="White" BackColor="#337FB2" />
+            <PagerStyle Font-Size="X-Small" HorizontalAlign="Center" BackColor="#E8F4FF" />
+            <Columns>
+                <asp:BoundField DataField="Title" HeaderText="任务主题">
+                    <ItemStyle Height="25px" />
+                    <HeaderStyle Height="25px" />
+                </asp:BoundField>
+                <asp:BoundField DataField="TypeSid" HeaderText="任务类型" />
+                <asp:BoundField DataField="PrioritySid" HeaderText="优先级" />
+                <asp:BoundField DataField="pubdate" HeaderText="创建时间" />
+                <asp:TemplateField HeaderText="查看">
+                    <ItemTemplate>
+                <a href="TaskRead.aspx?Sid=<%# Eval("Sid") %>&type=r">查看</a>
+                </ItemTemplate>
+                    <ItemStyle HorizontalAlign="Center" />
+                    <HeaderStyle HorizontalAlign="Center" />
+                </asp:TemplateField>
+                <asp:BoundField DataField="IsRead" HeaderText="状态">
+                    <ItemStyle HorizontalAlign="Center" />
+                    <HeaderStyle HorizontalAlign="Center" />
+                </asp:BoundField>
+            </Columns>
+        </asp:GridView>
+    </td>
+    </tr>
+    </table>
+    </td>
+    </tr>
+    </table>
+    </form>
+</body>
+</html>

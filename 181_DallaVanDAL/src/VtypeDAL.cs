@@ -1,0 +1,142 @@
+using System;
+using DallaVan.Lib;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DallaVan.DAL
+{
+	public class VtypeDAL:CommonBaseDB
+	{
+		public VtypeDAL(DBOperate oper) : base(oper){}
+
+		/// <summary>
+		/// 新增
+		/// </summary>
+		public bool Add(Model.Vtype detail)
+		{
+			int result = 0;
+            string sql = "INSERT INTO VType (Name) VALUES ('" + StringUtils.ToSQL(detail.Name)+ "')";
+			
+			try
+			{
+				result = this.ExecuteForInt(sql);
+			}
+			catch(Exception ex)
+			{	
+				throw ex;
+			}
+			finally
+			{			
+			}
+			
+			if(result==1)return true;
+			else return false;
+		}
+		
+		/// <summary>
+		/// 编辑
+		/// </summary>
+		public bool Edit(Model.Vtype detail)
+		{
+			int result = 0;
+			string sql = "UPDATE VType set Name='"+StringUtils.ToSQL(detail.Name)+"' where (Sid=" + detail.Sid + ")";
+			
+			try
+			{
+				result = this.ExecuteForInt(sql);
+			}
+			catch(Exception ex)
+			{	
+				throw ex;
+			}
+			finally
+			{			
+			}
+			
+			if(result==1)return true;
+			else return false;
+		}
+		
+        /// <summary>
+        /// 删除
+        /// </summary>
+        public bool Delete(int Sid)
+        {
+		 	int result = 0;
+            string sql = "DELETE FROM VType where (Sid="+Sid+")";
+	    	
+			try
+			{
+				result = this.ExecuteForInt(sql);
+			}
+			catch(Exception ex)
+			{	
+				throw ex;
+			}
+			finally
+			{	
+			}
+			
+			if(result==1)return true;
+			else return false;
+		}
+		
+        /// <summary>
+        /// 返回实体
+        /// </summary>
+        public Model.Vtype Get(int Sid)
+        {
+		 	Model.Vtype detail = new Model.Vtype();
+            string sql = "select * from VType where (Sid="+Sid+")";
+			
+			try
+			{
+                DataTable dt = this.ExecuteForDataTable(sql);
+                DataRow dr=null;
+                int count = dt.Rows.Count;
+                if(count>0)
+                {
+                    dr = dt.Rows[0]; 
+		   			detail.Sid                   	= System.Convert.ToInt32(dr["Sid"]);
+		   			detail.Name                  	= System.Convert.ToString(dr["Name"]);
+                }
+			}
+			catch(Exception ex)
+			{	
+				throw ex;
+			}
+			finally
+            {
+
+            }
+			
+			return detail;
+		}
+		
+		/// <summary>
+		/// 返回列表
+		/// </summary>
+		public DataTable GetList()
+		{
+			DataTable dt = null;
+			
+            string sql = "select * from VType";
+			
+			try
+			{
+				dt = this.ExecuteForDataTable(sql);
+			}
+			catch(Exception ex)
+			{	
+				throw ex;
+			}
+			finally
+            {
+
+            }
+			
+			return dt;
+		}
+	} // class
+	
+} // namespace
