@@ -17,7 +17,7 @@ PGBIN=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
 export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 
 build() {
-    for p in $(ls -d DallaVan.BLL Site stubs/SqlServer 2>/dev/null); do
+    for p in Site stubs/SqlServer; do
         dotnet build "$p" -nologo -v q -clp:ErrorsOnly
     done
 }

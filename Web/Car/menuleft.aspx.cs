@@ -3,9 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Oilcard.Model;
-using StaticCondition.Dao;
-using Oilcard.BLL;
 public partial class Car_MenuLeft : ParentPage
 {
     protected void Page_Load(object sender, EventArgs e)

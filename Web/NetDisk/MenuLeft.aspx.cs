@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Transactions;
-using DataOp;
 
 public partial class NetDisk_MenuLeft : ParentPage
 {

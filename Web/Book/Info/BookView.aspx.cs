@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.MobileControls;
 using System.Web.SessionState;
 using System.Data.SqlClient;
-using DallaVan.Lib.DBUtility;
 using System.Web.Profile;
 using DallaVan.Lib;
 using DallaVan.BLL;

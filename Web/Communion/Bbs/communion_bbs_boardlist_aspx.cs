@@ -15,12 +15,12 @@ public class Communion_Bbs_BoardList : ParentPage, System.Web.SessionState.IRequ
     protected System.Web.UI.HtmlControls.HtmlForm form1;
     protected System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((System.Web.Profile.DefaultProfile)(((System.Web.UI.Control)(this)).Context.Profile));
+            return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }
     }
     protected ASP.global_asax ApplicationInstance {
         get {
-            return ((ASP.global_asax)(((System.Web.UI.Control)(this)).Context.ApplicationInstance));
+            return ((ASP.global_asax)(this.Context.ApplicationInstance));
         }
     }
     /// <summary>

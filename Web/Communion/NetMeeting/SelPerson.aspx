@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SelPerson.aspx.cs" Inherits="Communion_NetMeeting_SelPerson" Debug="true" EnableViewState="true"   %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SelPerson.aspx.cs" Inherits="Communion_NetMeeting_SelPerson" Debug="true" EnableViewState="true"   %>
 
 <%@ Register Src="../../Inc/SelEmployee.ascx" TagName="SelEmployee" TagPrefix="uc1" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Debug="true" CodeFile="AttendPub.aspx.cs" Inherits="DeskTop_Attendance_AttendPub" %>
+<%@ Page Language="C#" AutoEventWireup="true" Debug="true" CodeBehind="AttendPub.aspx.cs" Inherits="DeskTop_Attendance_AttendPub" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml" >

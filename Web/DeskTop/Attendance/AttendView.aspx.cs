@@ -13,7 +13,7 @@ using DallaVan.BLL;
 /// Code-behind for one day's attendance record; the page markup reads UserName, WorkDate and
 /// Detail, which stay empty when no Sid is given or no row matches.
 /// </summary>
-public class DeskTop_Attendance_AttendView : DallaVan.Lib.ParentPage
+public class DeskTop_Attendance_AttendView : ParentPage
 {
     protected HtmlForm form1;
     public string UserName = "";

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ArrangeList2.aspx.cs" Inherits="DeskTop_DayOrder_ArrangeList2" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ArrangeList2.aspx.cs" Inherits="DeskTop_DayOrder_ArrangeList2" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

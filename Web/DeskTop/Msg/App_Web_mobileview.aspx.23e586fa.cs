@@ -9,11 +9,8 @@ using System.Web.Profile;
 using System.Web.Configuration;
 
 using DallaVan.BLL;
-using DallaVan.Common.WebControl;
 using DallaVan.Lib;
-using DallaVan.Lib.PageControl;
 using DallaVan.Model;
-using DallaVan.Lib.SSO;
 
 
 public class DeskTop_Msg_MobileView : ParentPage, System.Web.SessionState.IRequiresSessionState

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="DirectoryPub.aspx.cs" Inherits="NetDisk_Directory_DirectoryPub" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DirectoryPub.aspx.cs" Inherits="NetDisk_Directory_DirectoryPub" %>
 <%@ Register Src="~/Inc/SelEmployee.ascx" TagName="SelEmployee" TagPrefix="uc1" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
 

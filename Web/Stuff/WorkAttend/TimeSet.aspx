@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TimeSet.aspx.cs" Inherits="Stuff_WorkAttend_TimeSet" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TimeSet.aspx.cs" Inherits="Stuff_WorkAttend_TimeSet" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -12,7 +12,6 @@ namespace ASP
     using DallaVan.Lib;
     using DallaVan.BLL;
     using System.Web.Profile;
-    using DallaVan.Security;
     using System.Data.SqlClient;
 
 
@@ -440,7 +439,6 @@ namespace __ASP {
     using DallaVan.Lib;
     using DallaVan.BLL;
     using System.Web.Profile;
-    using DallaVan.Security;
     using System.Data.SqlClient;
 
     

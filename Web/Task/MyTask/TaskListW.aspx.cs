@@ -12,7 +12,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using DallaVan.Lib;
 using DallaVan.BLL;
-using DallaVan.Security;
 
 public class Task_MyTask_TaskListW : ParentPage, System.Web.SessionState.IRequiresSessionState
 {

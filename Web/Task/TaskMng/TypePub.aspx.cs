@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public partial class Task_TaskMng_TypePub : DallaVan.Lib.ParentPage
+public partial class Task_TaskMng_TypePub : ParentPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,0 +1,1 @@
+<%@ Application Language="C#" ClassName="OAApplication" Inherits="ASP.global_asax" %>
