@@ -1,0 +1,183 @@
+// The T-SQL forms this project's code sends, rewritten to PostgreSQL on tokens (string literals stay intact), and
+// the map that gives result column names back in the case the schema or the statement writes them.
+// What SQL Server itself provides as functions and operators (getdate, year/month/day, + on text, text compared
+// with a datetime) is installed in the database from builtins.sql instead of being rewritten here.
+using System.Globalization;
+using System.Text;
+
+namespace SqlServer;
+
+enum K { Space, Comment, Str, QId, Word, Num, Punct }
+
+sealed class Tok(K k, string s)
+{
+    public K K = k;
+    public string S = s;
+}
+
+static class TSql
+{
+    static readonly Dictionary<string, string> DateParts = new()
+    {
+        ["year"] = "year", ["yy"] = "year", ["yyyy"] = "year", ["month"] = "month", ["mm"] = "month", ["m"] = "month",
+        ["day"] = "day", ["dd"] = "day", ["d"] = "day", ["hour"] = "hour", ["hh"] = "hour",
+        ["minute"] = "minute", ["mi"] = "minute", ["n"] = "minute", ["second"] = "second", ["ss"] = "second", ["s"] = "second",
+    };
+    static readonly HashSet<string> Clauses = ["select", "from", "where", "set", "on", "having", "by", "values", "when", "then", "else"];
+
+    public static List<Tok> Lex(string s)
+    {
+        var r = new List<Tok>();
+        for (int i = 0, j; i < s.Length; i = j)
+        {
+            char c = s[i];
+            j = i + 1;
+            K k;
+            if (char.IsWhiteSpace(c)) { while (j < s.Length && char.IsWhiteSpace(s[j])) j++; k = K.Space; }
+            else if (c == '-' && j < s.Length && s[j] == '-') { while (j < s.Length && s[j] != '\n') j++; k = K.Comment; }
+            else if (c == '/' && j < s.Length && s[j] == '*') { j = s.IndexOf("*/", j + 1, StringComparison.Ordinal); j = j < 0 ? s.Length : j + 2; k = K.Comment; }
+            else if (c is '\'' or '"')
+            {
+                while (j < s.Length && !(s[j] == c && (j + 1 == s.Length || s[j + 1] != c))) j += s[j] == c ? 2 : 1;
+                j = Math.Min(j + 1, s.Length);
+                k = c == '\'' ? K.Str : K.QId;
+            }
+            else if (char.IsLetter(c) || c is '_' or '@' or '#')
+            {
+                while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] is '_' or '@' or '#' or '$')) j++;
+                k = K.Word;
+            }
+            else if (char.IsDigit(c)) { while (j < s.Length && (char.IsDigit(s[j]) || s[j] == '.')) j++; k = K.Num; }
+            else k = K.Punct;
+            r.Add(new Tok(k, s[i..j]));
+        }
+        return r;
+    }
+
+    // Rewrites one T-SQL batch. param maps "@name" (lowercase) to the SQL literal of its value, or null.
+    // names collects the identifiers the statement writes (lowercase -> as written), for the result column names.
+    public static string Translate(string sql, Func<string, string> param, Dictionary<string, string> names)
+    {
+        var t = Lex(sql);
+        int Next(int i) { for (i++; i < t.Count && t[i].K is K.Space or K.Comment; i++) ; return i; }
+        int Prev(int i) { for (i--; i >= 0 && t[i].K is K.Space or K.Comment; i--) ; return i; }
+        string L(int i) => i >= 0 && i < t.Count && t[i].K is K.Word or K.Punct ? t[i].S.ToLowerInvariant() : "";
+        void Blank(int from, int to) { for (int i = from; i <= to; i++) { t[i].K = K.Space; t[i].S = ""; } }
+
+        for (int i = 0; i < t.Count; i++)
+        {
+            var k = t[i];
+            string l = k.S.ToLowerInvariant(), prev = L(Prev(i));
+            if (k.K == K.Str && prev == "as") { k.K = K.QId; k.S = "\"" + k.S[1..^1].Replace("''", "'").Replace("\"", "\"\"") + "\""; }
+            if (k.K == K.QId) { string id = k.S[1..^1].Replace("\"\"", "\""); names[id.ToLowerInvariant()] = id; continue; }
+            if (k.K != K.Word) continue;
+            if (l == "set" && L(Next(i)) is "nocount" or "fmtonly" or "no_browsetable" && L(Next(Next(i))) is "on" or "off")
+            {   // SET NOCOUNT / FMTONLY / NO_BROWSETABLE ON|OFF: nothing to do in PostgreSQL
+                int end = Next(Next(i));
+                Blank(i, L(Next(end)) == ";" ? Next(end) : end);
+            }
+            else if (l == "@@identity") k.S = "lastval_or_null()";
+            else if (l[0] == '@') k.S = param?.Invoke(l) ?? k.S;
+            else if (l == "like") k.S = "ilike"; // SQL Server's collation is case-insensitive
+            else if (l == "isnull" && L(Next(i)) == "(") k.S = "coalesce";
+            else if (prev == "as" && l is "datetime" or "smalldatetime") k.S = "timestamp";
+            else if (prev == "as" && l is "nvarchar" or "nchar" or "ntext") k.S = l[1..];
+            else if (l == "datepart" && L(Next(i)) == "(" && DateParts.TryGetValue(L(Next(Next(i))), out var part) && L(Next(Next(Next(i)))) == ",")
+            {   // datepart(year, x) -> year(x)
+                k.S = part;
+                Blank(Next(Next(i)), Next(Next(Next(i))));
+            }
+            else names[l] = k.S;
+        }
+
+        for (int i = 0; i < t.Count; i++)
+        {
+            // select ..., alias = case ... end  ->  case ... end as "alias"
+            if (t[i].K == K.Word && L(Next(i)) == "=" && L(Next(Next(i))) == "case" && L(Prev(i)) is "select" or "," && Clause(t, i) == "select")
+            {
+                int j = Next(Next(i)), depth = 0;
+                for (; j < t.Count; j++)
+                    if (L(j) == "case") depth++;
+                    else if (L(j) == "end" && --depth == 0) break;
+                if (j == t.Count) continue;
+                t.Insert(j + 1, new Tok(K.Word, " as \"" + t[i].S + "\""));
+                names[t[i].S.ToLowerInvariant()] = t[i].S;
+                Blank(i, Next(i));
+            }
+            // select [distinct] top N / top (N) ...  ->  select ... limit N (at the end of its statement or subquery)
+            if (L(i) == "top" && L(Prev(i)) is "select" or "distinct")
+            {
+                int n = Next(i), last = n;
+                if (L(n) == "(" && L(Next(Next(n))) == ")") { n = Next(n); last = Next(n); }
+                if (n >= t.Count || t[n].K != K.Num) continue;
+                string count = t[n].S;
+                Blank(i, last);
+                int j = last + 1, depth = 0;
+                for (; j < t.Count; j++)
+                    if (L(j) == "(") depth++;
+                    else if (L(j) == ")" && depth-- == 0) break;
+                    else if (L(j) == ";" && depth == 0) break;
+                t.Insert(j, new Tok(K.Word, " limit " + count));
+            }
+        }
+        return string.Concat(t.Select(x => x.S));
+    }
+
+    // The clause keyword (select, set, where ...) that token i stands in, at its own parenthesis level.
+    static string Clause(List<Tok> t, int i)
+    {
+        for (int j = i - 1, depth = 0; j >= 0; j--)
+        {
+            string l = t[j].K is K.Word or K.Punct ? t[j].S.ToLowerInvariant() : "";
+            if (l == ")") depth++;
+            else if (l == "(" && depth-- == 0) return "(";
+            else if (depth == 0 && Clauses.Contains(l)) return l;
+        }
+        return "";
+    }
+
+    // The SQL literal for a parameter value: an untyped quoted literal so PostgreSQL infers the type from context
+    // (int column = '5', timestamp column >= '2026/12/1'); ints as numbers unless quoteAll; byte[] as bytea.
+    public static string Literal(object v, bool quoteAll)
+    {
+        var inv = CultureInfo.InvariantCulture;
+        string s = v switch
+        {
+            null => null,
+            long n when !quoteAll => n < 0 ? $"({n})" : n.ToString(inv),
+            byte[] b => "'\\x" + Convert.ToHexString(b) + "'::bytea",
+            bool b => b ? "1" : "0",
+            DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss.fff", inv),
+            double d => d.ToString("R", inv),
+            float f => f.ToString("R", inv),
+            IFormattable f => f.ToString(null, inv),
+            _ => v.ToString(),
+        };
+        if (s == null) return "NULL";
+        if (v is byte[] || v is long && !quoteAll && s[0] != '\'') return s;
+        return "'" + s.Replace("\0", "").Replace("'", "''") + "'";
+    }
+
+    // lowercase -> declared case of the identifiers in the .sql files of the Database folder: the table and column
+    // names of CREATE TABLE first, then any other identifier (such as the columns a function RETURNS TABLE).
+    public static Dictionary<string, string> LoadNames(string dir)
+    {
+        var tables = new Dictionary<string, string>();
+        var others = new Dictionary<string, string>();
+        foreach (var f in Directory.GetFiles(dir, "*.sql", SearchOption.AllDirectories).Order())
+        {
+            var t = Lex(File.ReadAllText(f, Encoding.UTF8)).Where(x => x.K is K.Word or K.QId or K.Punct).ToList();
+            for (int i = 0, depth = -1; i < t.Count; i++)
+            {
+                string s = t[i].K == K.QId ? t[i].S.Trim('"') : t[i].S, l = s.ToLowerInvariant();
+                if (l == "table" && i > 0 && t[i - 1].S.Equals("create", StringComparison.OrdinalIgnoreCase)) depth = 0;
+                if (depth >= 0 && l == "(") depth++;
+                if (depth > 0 && l == ")" && --depth == 0) depth = -1;
+                if (t[i].K == K.Punct || l == s) continue;
+                (depth >= 0 ? tables : others).TryAdd(l, s);
+            }
+        }
+        foreach (var (l, s) in others) tables.TryAdd(l, s);
+        return tables;
+    }
+}
