@@ -17,9 +17,14 @@ PGBIN=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
 export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 
 build() {
+    # one build at a time: the projects share their output folder
+    exec 9>/tmp/oa-build.lock
+    flock 9
     for p in Site stubs/SqlServer; do
         dotnet build "$p" -nologo -v q -clp:ErrorsOnly
     done
+    flock -u 9
+    mkdir -p Web/upfiles/{Email,Files,Flow,NetDisk,News,Notice}
 }
 
 as_pg() {

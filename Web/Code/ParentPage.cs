@@ -196,3 +196,17 @@ public class ParentPage : Page
         return new LiteralControl("");
     }
 }
+
+/// <summary>Base of the decompiled user controls, whose compiled string resource is absent like the pages'.</summary>
+public class ParentControl : UserControl
+{
+    protected new object ReadStringResource()
+    {
+        return null;
+    }
+
+    protected new LiteralControl CreateResourceBasedLiteralControl(int offset, int size, bool fAsciiOnly)
+    {
+        return new LiteralControl("");
+    }
+}

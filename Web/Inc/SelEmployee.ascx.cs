@@ -12,7 +12,7 @@ using System.Xml.Linq;
 using DallaVan.BLL;
 using DallaVan.Lib;
 
-public class Inc_SelEmployee : System.Web.UI.UserControl
+public class Inc_SelEmployee : ParentControl
 {
     protected RadioButtonList RadioButtonList1;
     protected DropDownList dlDepart;

@@ -46,18 +46,18 @@ namespace AjaxControlToolkit
 
         protected override void Render(HtmlTextWriter w)
         {
-            w.Write("<script type=\"text/javascript\">(function(){");
-            w.Write("var p=document.getElementById('{0}'),t=document.getElementById('{1}'),ok=document.getElementById('{2}'),cancel=document.getElementById('{3}');",
-                ClientIdOf(PopupControlID), ClientIdOf(TargetControlID), ClientIdOf(OkControlID), ClientIdOf(CancelControlID));
-            w.Write("if(!p)return;var bg=document.createElement('div');bg.className='{0}';", BackgroundCssClass);
-            w.Write("bg.style.cssText='position:fixed;left:0;top:0;width:100%;height:100%;z-index:1000;display:none;background:#000;opacity:0.4';document.body.appendChild(bg);");
-            w.Write("p.style.position='fixed';p.style.left='50%';p.style.top='30%';p.style.zIndex=1001;");
-            w.Write("function show(){bg.style.display='block';p.style.display='block';p.style.visibility='visible';p.style.marginLeft=-(p.offsetWidth/2)+'px';return false;}");
-            w.Write("function hide(){bg.style.display='none';p.style.display='none';return false;}");
-            w.Write("hide();if(t)t.onclick=show;if(cancel)cancel.onclick=hide;");
-            w.Write("if(ok)ok.onclick=function(){hide();{0};return false;};", OnOkScript ?? "");
-            w.Write(show ? "show();" : "");
-            w.Write("})();</script>");
+            w.Write("<script type=\"text/javascript\">(function(){"
+                + "var p=document.getElementById('" + ClientIdOf(PopupControlID) + "'),t=document.getElementById('" + ClientIdOf(TargetControlID)
+                + "'),ok=document.getElementById('" + ClientIdOf(OkControlID) + "'),cancel=document.getElementById('" + ClientIdOf(CancelControlID) + "');"
+                + "if(!p)return;var bg=document.createElement('div');bg.className='" + BackgroundCssClass + "';"
+                + "bg.style.cssText='position:fixed;left:0;top:0;width:100%;height:100%;z-index:1000;display:none;background:#000;opacity:0.4';document.body.appendChild(bg);"
+                + "p.style.position='fixed';p.style.left='50%';p.style.top='30%';p.style.zIndex=1001;"
+                + "function show(){bg.style.display='block';p.style.display='block';p.style.visibility='visible';p.style.marginLeft=-(p.offsetWidth/2)+'px';return false;}"
+                + "function hide(){bg.style.display='none';p.style.display='none';return false;}"
+                + "hide();if(t)t.onclick=show;if(cancel)cancel.onclick=hide;"
+                + "if(ok)ok.onclick=function(){hide();" + OnOkScript + ";return false;};"
+                + (show ? "show();" : "")
+                + "})();</script>");
         }
     }
 

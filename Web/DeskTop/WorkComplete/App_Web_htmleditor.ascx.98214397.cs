@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-public class HtmlEditor : System.Web.UI.UserControl {
+public class HtmlEditor : ParentControl {
     
     protected System.Web.UI.HtmlControls.HtmlInputHidden HtmlEditorContent;
     

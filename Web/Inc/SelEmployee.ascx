@@ -1,0 +1,1 @@
+<%@ Control Language="C#" ClassName="SelEmployeeControl" Inherits="ASP.inc_selemployee_ascx" %>
