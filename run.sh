@@ -37,15 +37,18 @@ running() {
 
 start_db() {
     mkdir -p "$RUN"
-    if [ ! -d "$RUN/pgdata" ]; then
-        mkdir -p "$RUN/pgdata"
-        [ "$(id -u)" = 0 ] && chown postgres "$RUN/pgdata" "$RUN"
-        as_pg "$PGBIN/initdb" -D "$RUN/pgdata" -U postgres -E UTF8 --locale=C.UTF-8 -A trust >/dev/null
+    PGDATA=$RUN/pgdata
+    # the postgres user must reach the data folder; where the checkout is closed to it, use /tmp
+    if [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$RUN"; then PGDATA=/tmp/oa-pgdata; fi
+    if [ ! -d "$PGDATA" ]; then
+        mkdir -p "$PGDATA"
+        [ "$(id -u)" = 0 ] && chown postgres "$PGDATA"
+        as_pg "$PGBIN/initdb" -D "$PGDATA" -U postgres -E UTF8 --locale=C.UTF-8 -A trust >/dev/null
     fi
-    if ! as_pg "$PGBIN/pg_ctl" -D "$RUN/pgdata" status >/dev/null 2>&1; then
-        as_pg "$PGBIN/pg_ctl" -D "$RUN/pgdata" -l "$RUN/pgdata/server.log" -w \
-            -o "-p $PGPORT -k $RUN/pgdata -c listen_addresses=127.0.0.1" start >/dev/null
-        touch "$RUN/pg.started"
+    if ! as_pg "$PGBIN/pg_ctl" -D "$PGDATA" status >/dev/null 2>&1; then
+        as_pg "$PGBIN/pg_ctl" -D "$PGDATA" -l "$PGDATA/server.log" -w \
+            -o "-p $PGPORT -k $PGDATA -c listen_addresses=127.0.0.1" start >/dev/null
+        echo "$PGDATA" >"$RUN/pg.started"
     fi
     PSQL="psql -h 127.0.0.1 -p $PGPORT -U postgres -v ON_ERROR_STOP=1 -q"
     if [ -z "$($PSQL -d postgres -tAc "select 1 from pg_database where datname='oa'")" ]; then
@@ -92,7 +95,7 @@ stop() {
         rm -f "$RUN/$p.pid"
     done
     if [ -f "$RUN/pg.started" ]; then
-        as_pg "$PGBIN/pg_ctl" -D "$RUN/pgdata" -m fast stop >/dev/null 2>&1 || true
+        as_pg "$PGBIN/pg_ctl" -D "$(cat "$RUN/pg.started")" -m fast stop >/dev/null 2>&1 || true
         rm -f "$RUN/pg.started"
     fi
 }
@@ -105,7 +108,9 @@ case "$1" in
         started=
         running nginx || { start; started=1; }
         rc=0
-        [ -d tests ] && { dotnet test tests -nologo || rc=$?; }
+        dotnet test tests -nologo 2>&1 | tee "$RUN/test.log" || true
+        rc=${PIPESTATUS[0]}
+        sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\),.*/\2 passed, \1 failed/p' "$RUN/test.log" | tail -1
         [ -n "$started" ] && stop
         exit $rc ;;
     *) echo "usage: $0 build | start | stop | test"; exit 2 ;;
