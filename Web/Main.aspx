@@ -25,8 +25,8 @@
         <a href="LogOut.aspx" target="_top">退出</a>
     </td></tr>
     <tr>
-        <td width="180" valign="top"><iframe name="left" src="DeskTop/MenuLeft.aspx" width="100%" height="100%" frameborder="0"></iframe></td>
-        <td valign="top"><iframe name="main" src="DeskTop/Content.aspx" width="100%" height="100%" frameborder="0"></iframe></td>
+        <td width="180" valign="top"><iframe name="left" src="DeskTop/MenuLeft.aspx" width="100%" frameborder="0" style="height:92vh"></iframe></td>
+        <td valign="top"><iframe name="main" src="DeskTop/Content.aspx" width="100%" frameborder="0" style="height:92vh"></iframe></td>
     </tr>
 </table>
 </body>

@@ -74,7 +74,6 @@ public class ParentPage : Page
             {
                 node.SelectAction = TreeNodeSelectAction.Expand;
             }
-            node.Expanded = expand;
             TreeNode parent;
             if (nodes.TryGetValue(code.Substring(0, code.Length - 3), out parent))
             {
@@ -85,6 +84,10 @@ public class ParentPage : Page
                 tv.Nodes.Add(node);
             }
             nodes[code] = node;
+        }
+        if (expand)
+        {
+            tv.ExpandAll();
         }
     }
 
