@@ -12,19 +12,12 @@
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script language="javascript" type="text/javascript">
          function onOk() {
-            selTree1Iframe.IsSetInput();
             var sUserSid="";
             var sUser="";
-            for (var i = 0; i < selTree1Iframe.TreeView1.Nodes.length; i++) {
-                var sl = selTree1Iframe.TreeView1.SelectedLabelTag.checked;
-                if (selTree1Iframe.TreeView1.Nodes[i].checked == true) {
-                    var text = unescape(selTree1Iframe.TreeView1.Nodes[i].TagArray[0]);
-                    var a = text.split("\\");
-                    if (a.length > 1) {
-                        sUserSid += a[1] + ";";
-                        sUser += a[0] + ";";
-                    }
-                }
+            var lb = document.getElementById('SelEmployee1_lbsEmployee');
+            for (var i = 0; i < lb.options.length; i++) {
+                sUserSid += lb.options[i].value + ";";
+                sUser += lb.options[i].text + ";";
             }
            
             document.getElementById('hdnReceiverSid').value=sUserSid;
