@@ -168,6 +168,7 @@ public partial class Meeting_MeetingApply : ParentPage
         if (Request.Form["txTDate"] != null)
             model.ToTime = Request.Form["txTDate"].ToString(); 
         model.Content = txContent.Text;										//内容	
+        model.IsComplete = 1;
         model.UserSid = Convert.ToInt32(m_UserSid);
         model.PubDate = DateTime.Now;
         int MeetingSid = bll.AddId(model);
