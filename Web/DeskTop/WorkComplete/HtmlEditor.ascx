@@ -1,0 +1,1 @@
+<%@ Control Language="C#" ClassName="WorkCompleteHtmlEditor" Inherits="ASP.desktop_workcomplete_htmleditor_ascx" %>
