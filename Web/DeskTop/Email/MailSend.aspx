@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="MailSend.aspx.cs" Inherits="DeskTop_Email_MailSend" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="DeskTop_Email_MailSend.aspx.cs" Inherits="DeskTop_Email_MailSend" %>
 <%@ Register Src="../../Inc/SelEmployee.ascx" TagName="SelEmployee" TagPrefix="uc1" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 
@@ -78,7 +78,7 @@
                         <td width="15%" height="20" align="right">
                             收件人：</td>
                         <td align="left">
-                        <input id="txReceiverTo" name="ReceiverName" readonly value="<%=ReceiverName %>" type="text" class="TxCss" size="83" />&nbsp;
+                        <input id="txReceiverTo" name="txReceiver" readonly value="<%=ReceiverName %>" type="text" class="TxCss" size="83" />&nbsp;
        <input type="hidden" id="hdnReceiverSid" runat="server" /><input type="hidden" id="hdnReceiver" runat="server" />
         <asp:Button ID="bnSel1" runat="server" CssClass="BnCss" Text="选  择" />
         <asp:Panel Style="display: none" ID="Panel1" runat="server" CssClass="modalPopup">

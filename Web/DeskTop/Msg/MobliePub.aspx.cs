@@ -53,7 +53,7 @@ public partial class DeskTop_Msg_MobliePub : ParentPage
                 pubdate = Regdate;
             }
             SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], System.Data.CommandType.Text, strSql,
-                new SqlParameter("@Content", str), new SqlParameter("@SendMobile", content), new SqlParameter("@Pubdate", pubdate), new SqlParameter("@IsTime", IsTime));
+                new SqlParameter("@Content", content), new SqlParameter("@SendMobile", str), new SqlParameter("@Pubdate", pubdate), new SqlParameter("@IsTime", IsTime));
 
             return;
         }
@@ -80,7 +80,7 @@ public partial class DeskTop_Msg_MobliePub : ParentPage
                 }
 
                 SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], System.Data.CommandType.Text, strSql,
-                    new SqlParameter("@Content", phone), new SqlParameter("@SendMobile", content), new SqlParameter("@Pubdate", pubdate), new SqlParameter("@IsTime", IsTime));
+                    new SqlParameter("@Content", content), new SqlParameter("@SendMobile", phone), new SqlParameter("@Pubdate", pubdate), new SqlParameter("@IsTime", IsTime));
             }
         }
     }
