@@ -27,6 +27,12 @@ public partial class DeskTop_Attendance_AttendPub : ParentPage
         }
     }
 
+    protected override void OnInit(EventArgs e)
+    {
+        CheckLogin(true);
+        base.OnInit(e);
+    }
+
     /// <summary>
     /// 自动插入今日的登记条目
     /// </summary>

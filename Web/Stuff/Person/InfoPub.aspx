@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="~/App_Web_infopub.aspx.abf0619.cs" Inherits="Stuff_Person_InfoPub" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="App_Web_infopub.aspx.abf0619.cs" Inherits="Stuff_Person_InfoPub" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ErrandPub.aspx.cs" Inherits="DeskTop_Attendance_ErrandPub" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ErrandPub.aspx.cs" Inherits="DeskTop_Attendance_ErrandPub" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
