@@ -33,7 +33,13 @@
             </asp:TemplateField>
             <asp:TemplateField HeaderText="修改">
                 <ItemTemplate>
-                                                <a href="FilePub.aspx?Sid=<%# Eval("Sid") %>&TypeSid=<%= txTypeSid.Text %>">修改</a>
+                                                <a href="FilePub.aspx?Sid=<%# Eval("Sid") %>&TypeSid=<%= txTypeSid.Text %>&DirSid=<%# Eval("DirSid") %>">修改</a>
+                                            </ItemTemplate>
+                <ItemStyle HorizontalAlign="Center" />
+            </asp:TemplateField>
+            <asp:TemplateField HeaderText="删除">
+                <ItemTemplate>
+                                                <a href="FileList.aspx?ope=del&Sid=<%# Eval("Sid") %>&TypeSid=<%= txTypeSid.Text %>" onclick="return confirm('确定要删除该文件?');">删除</a>
                                             </ItemTemplate>
                 <ItemStyle HorizontalAlign="Center" />
             </asp:TemplateField>
