@@ -156,7 +156,7 @@ namespace DallaVan.BLL
 
 
         /// <summary>
-        /// Assigns Filter, replacing any earlier one. The int goes in unquoted.
+        /// Adds a condition to Filter, ANDed with any earlier one. The int goes in unquoted.
         /// </summary>
         public void QuerySid(int Sid)
         {

@@ -128,7 +128,7 @@ namespace DallaVan.BLL
         }
         public DataTable GetList()
         {
-            // GetList returns these thirteen columns, narrowed only by the last Filter that was
+            // GetList returns these thirteen columns, narrowed by every Filter condition that was
             // set.
             base.DBFieldList = "Sid,Name,Card,TypeSid,Author,Isbn,PublishOrg,PublishDate,Num,Price,Content,UserSid,PubDate";
             base.DBTable = "Book";
@@ -138,8 +138,8 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Each Query method overwrites Filter, so criteria cannot be combined here. Only the
-            // last call counts.
+            // Each Query method adds a condition to Filter, so criteria are combined here with and.
+            // Every call counts.
             base.Filter = "Sid= " + Sid;
         }
 

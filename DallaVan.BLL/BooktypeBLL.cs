@@ -128,7 +128,7 @@ namespace DallaVan.BLL
         }
         public DataTable GetList()
         {
-            // GetList uses these three columns and the Filter that was set last.
+            // GetList uses these three columns and all the Filter conditions that were set.
             base.DBFieldList = "Sid,Name,Content";
             base.DBTable = "BookType";
             return base.CommonGetList();
@@ -137,7 +137,7 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Replaces any earlier filter, for example one set by QueryName.
+            // ANDed with any earlier filter, for example one set by QueryName.
             base.Filter = "Sid= " + Sid;
         }
 

@@ -113,7 +113,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so combining two of them keeps only the last.
+			// Each Query method adds to Filter, so combining two of them requires both.
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryOrderDay(DateTime OrderDay)

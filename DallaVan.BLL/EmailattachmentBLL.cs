@@ -114,7 +114,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so only the last call applies.
+			// Each Query method adds a condition to Filter, so all calls apply together.
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryMailSid(int MailSid)

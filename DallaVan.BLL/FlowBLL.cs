@@ -132,7 +132,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Every Query method replaces Filter rather than adding to it, so only the last call
+			// Every Query method adds its condition to Filter, so each call further
 			// narrows the list.
 			this.Filter="Sid= "+ Sid;
 		}

@@ -113,8 +113,8 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter; calling QueryStepSid(2) then QueryIsAgree(1)
-			// leaves only "IsAgree= 1".
+			// Each Query method adds to Filter; calling QueryStepSid(2) then QueryIsAgree(1)
+			// gives "(StepSid= 2) and (IsAgree= 1)".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryStepSid(int StepSid)

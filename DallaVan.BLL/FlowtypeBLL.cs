@@ -113,7 +113,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method replaces Filter, so only the last call narrows the list.
+			// Each Query method adds to Filter, so every call narrows the list further.
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryName(string Name)

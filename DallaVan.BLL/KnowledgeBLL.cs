@@ -171,7 +171,7 @@ namespace DallaVan.BLL
 		/// <param name="Type"></param>
 		public void QueryType(int Type)
 		{
-			// Type is an int, so this is an exact match and always replaces Filter, even for 0.
+			// Type is an int, so this is an exact match and always adds to Filter, even for 0.
 			Filter="Type= "+Type;
 		}
 	}

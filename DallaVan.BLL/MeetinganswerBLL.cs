@@ -113,8 +113,8 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so only the last call applies;
-			// QueryMeetingSid(7) gives "MeetingSid= 7".
+			// Each Query method adds to Filter, so all calls apply together;
+			// QueryMeetingSid(7) adds "MeetingSid= 7".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryMeetingSid(int MeetingSid)

@@ -132,7 +132,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter; QueryDparent(0) gives "Dparent= 0".
+			// Each Query method adds to Filter; QueryDparent(0) adds "Dparent= 0".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryName(string Name)

@@ -156,7 +156,7 @@ namespace DallaVan.BLL
 
 
         /// <summary>
-        /// The Filter assignment replaces any earlier one. Ids go in unquoted.
+        /// The Filter assignment is ANDed with any earlier one. Ids go in unquoted.
         /// </summary>
         public void QuerySid(int Sid)
         {

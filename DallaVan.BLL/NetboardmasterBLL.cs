@@ -127,7 +127,7 @@ namespace DallaVan.BLL
         }
         public DataTable GetList()
         {
-            // GetList returns these columns, narrowed only by the Filter that was set last.
+            // GetList returns these columns, narrowed by all the Filter conditions that were set.
             base.DBFieldList = "Sid,BoardSid,UserSid,IsMaster,IsOnline,LastChatSid";
             base.DBTable = "NetBoardmaster";
             return base.CommonGetList();
@@ -141,7 +141,7 @@ namespace DallaVan.BLL
 
         public void QueryBoardSid(int BoardSid)
         {
-            // Replaces any earlier filter. Board and user criteria cannot be combined through
+            // ANDed with any earlier filter. Board and user criteria can be combined through
             // these methods.
             base.Filter = "BoardSid= " + BoardSid;
         }

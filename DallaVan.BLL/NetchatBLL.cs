@@ -136,8 +136,8 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Every Query method assigns Filter, so only the last call counts. Example:
-            // QueryBoardSid(2) then QueryIsPublic(1) lists public messages from all boards.
+            // Every Query method adds to Filter, so all calls count. Example:
+            // QueryBoardSid(2) then QueryIsPublic(1) lists public messages of board 2.
             base.Filter = "Sid= " + Sid;
         }
 

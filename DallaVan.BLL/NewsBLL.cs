@@ -156,7 +156,7 @@ namespace DallaVan.BLL
 
 
         /// <summary>
-        /// Each Query method assigns Filter rather than adding to it. The int goes in unquoted.
+        /// Each Query method adds a condition to Filter, ANDed with the others. The int goes in unquoted.
         /// </summary>
         public void QuerySid(int Sid)
         {

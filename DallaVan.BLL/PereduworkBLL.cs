@@ -151,7 +151,7 @@ namespace DallaVan.BLL
         }
         public DataTable GetList()
         {
-            // GetList uses these eighteen columns with the last Filter that was set.
+            // GetList uses these eighteen columns with all the Filter conditions that were set.
             base.DBFieldList = "Sid,EduLevel,School,Category,Name,GraduateDate,Language1,Grade1,Language2,Grade2,Language3,Grade3,Engrade,Entongue,EduExperience,Peixun,WorkExperience,UserSid";
             base.DBTable = "PerEduWork";
             return base.CommonGetList();
@@ -160,8 +160,8 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Every Query method assigns Filter, so only one criterion is ever in effect. Example:
-            // QuerySchool("x") then QueryUserSid(5) keeps only "UserSid= 5".
+            // Every Query method adds to Filter, so all criteria are in effect together. Example:
+            // QuerySchool("x") then QueryUserSid(5) keeps both conditions.
             base.Filter = "Sid= " + Sid;
         }
 

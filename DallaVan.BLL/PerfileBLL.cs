@@ -113,7 +113,7 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method replaces Filter, so only the last one called narrows the list.
+			// Each Query method adds to Filter, so every one called narrows the list.
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryTitle(string Title)

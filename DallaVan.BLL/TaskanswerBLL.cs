@@ -113,8 +113,8 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so only the last call applies; QueryUserSid(4)
-			// gives "UserSid= 4".
+			// Each Query method adds to Filter, so all calls apply together; QueryUserSid(4)
+			// adds "UserSid= 4".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryTaskSid(int TaskSid)

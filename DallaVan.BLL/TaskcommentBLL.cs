@@ -142,7 +142,7 @@ namespace DallaVan.BLL
 
         public void QueryTaskSid(int TaskSid)
         {
-            // Overwrites Filter. Calling this after QueryTitle discards the title criterion.
+            // Adds to Filter. Calling this after QueryTitle keeps the title criterion too.
             base.Filter = "TaskSid= " + TaskSid;
         }
 

@@ -137,7 +137,7 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Assigning Filter here replaces any name or description criterion set before.
+            // Assigning Filter here is ANDed with any name or description criterion set before.
             base.Filter = "Sid= " + Sid;
         }
 

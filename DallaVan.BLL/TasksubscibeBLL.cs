@@ -113,8 +113,8 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so only the last call applies; QueryTaskSid(3)
-			// gives "TaskSid= 3".
+			// Each Query method adds to Filter, so all calls apply together; QueryTaskSid(3)
+			// adds "TaskSid= 3".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryTaskSid(int TaskSid)

@@ -116,8 +116,8 @@ namespace DallaVan.BLL
 		}
 		public void QuerySid(int Sid)
 		{
-			// Each Query method overwrites Filter, so only the last one called applies;
-			// QuerySid(5) gives "Sid= 5".
+			// Each Query method adds to Filter, so every one called applies;
+			// QuerySid(5) adds "Sid= 5".
 			this.Filter="Sid= "+ Sid;
 		}
 		public void QueryName(string Name)

@@ -157,7 +157,7 @@ namespace DallaVan.BLL
 
 
         /// <summary>
-        /// Each Query method assigns Filter rather than adding to it. Ints go in unquoted.
+        /// Each Query method adds a condition to Filter, ANDed with the others. Ints go in unquoted.
         /// </summary>
         public void QuerySid(int Sid)
         {

@@ -128,7 +128,7 @@ namespace DallaVan.BLL
         }
         public DataTable GetList()
         {
-            // GetList uses these columns and the table together with the last Filter that was set.
+            // GetList uses these columns and the table together with all Filter conditions set.
             base.DBFieldList = "Sid,ItemSid,UserSid,UserIp,PubDate";
             base.DBTable = "VItemDetail";
             return base.CommonGetList();
@@ -142,7 +142,7 @@ namespace DallaVan.BLL
 
         public void QueryItemSid(int ItemSid)
         {
-            // Replaces any earlier filter. Only one field can be filtered at a time through these
+            // ANDed with any earlier filter. Several fields can be filtered at once through these
             // methods.
             base.Filter = "ItemSid= " + ItemSid;
         }

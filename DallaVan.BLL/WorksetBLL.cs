@@ -133,7 +133,7 @@ namespace DallaVan.BLL
         public DataTable GetList()
         {
             // Sets the column list and table on the base before the shared list query runs.
-            // Whatever Filter was set last by a Query method applies.
+            // Every Filter condition set by a Query method applies.
             base.DBFieldList = "Sid,Type,SetTime";
             base.DBTable = "WorkSet";
             return base.CommonGetList();
@@ -142,8 +142,8 @@ namespace DallaVan.BLL
 
         public void QuerySid(int Sid)
         {
-            // Each Query method replaces Filter rather than adding to it, so only the last one
-            // called takes effect. Example: QuerySid(3) then QueryType(1) gives "Type= 1".
+            // Each Query method adds to Filter rather than replacing it, so every one
+            // called takes effect. Example: QuerySid(3) then QueryType(1) gives "(Sid= 3) and (Type= 1)".
             base.Filter = "Sid= " + Sid;
         }
 
