@@ -90,6 +90,9 @@ insert into NetFont (Name, Des, Type) values ('小', '12px', 1), ('中', '14px',
 insert into WorkSet (Type, SetTime) values (1, '8:30');
 insert into WorkSet (Type, SetTime) values (2, '17:30');
 
+-- Personal file cabinet: DeskTop/Files/FilePub reads the space (MB) from the first PerSpace row.
+insert into PerSpace (PSid, FileSize) values (0, 100);
+
 insert into ToolsCity (ProvinceName, CityName, AreaCode, PostCode) values
   ('广东省', '广州市', '020', '510000'),
   ('广东省', '深圳市', '0755', '518000'),
