@@ -6,6 +6,34 @@
     <title><%=BoardName %></title>
     <link href="global.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+        var boardSid = '<%=Convert.ToInt32(Request["BoardSid"]) %>', toUser = '大家';
+        function show(res) {
+            var c = document.getElementById('chatcontent');
+            if (res.value) { c.innerHTML += res.value; c.scrollTop = c.scrollHeight; }
+        }
+        function users(res) {
+            var lb = document.getElementById('lbPerson'), a = res.value ? res.value.split(',') : [];
+            lb.options.length = 0;
+            for (var i = 0; i < a.length; i++) lb.options.add(new Option(a[i], a[i]));
+            document.getElementById('usercount').innerHTML = a.length;
+        }
+        function poll() {
+            Communion_NetMeeting_Chat.GetNetMsg(boardSid, show);
+            Communion_NetMeeting_Chat.GetOnlineUser(boardSid, users);
+        }
+        function send() {
+            var t = document.getElementById('txMsg'), v = function (id) { return document.getElementById(id).value; };
+            if (t.value == '') return;
+            Communion_NetMeeting_Chat.SendMsg(toUser, t.value, v('dlAction'), v('dlFace'), v('dlFont'), v('dlColor').replace('#', ''), boardSid);
+            t.value = '';
+            poll();
+        }
+        function ChangePerson() { toUser = document.getElementById('lbPerson').value; document.getElementById('touser').innerHTML = toUser; }
+        function logout() { Communion_NetMeeting_Chat.Logout(boardSid); }
+        function netover() { Communion_NetMeeting_Chat.NetOver(boardSid); poll(); }
+        window.onload = function () { poll(); setInterval(poll, 3000); };
+    </script>
 </head>
 <body bottomMargin="0" onunload="logout()" leftMargin="0" topMargin="0" rightMargin="0">
     <form id="form1" runat="server">
@@ -60,6 +88,8 @@
             <asp:ListItem style="BACKGROUND-COLOR: #ff00ff;" Value="#ff00ff"></asp:ListItem>
             <asp:ListItem style="BACKGROUND-COLOR: #3366cc;" Value="#3366cc"></asp:ListItem>
         </asp:DropDownList>
+        对<span id="touser">大家</span>：<input id="txMsg" type="text" class="TxCss" size="60" onkeydown="if (event.keyCode == 13) { send(); return false; }" />
+        <input type="button" class="BnCss" value="发 送" onclick="send()" />
     </form>
 </body>
 </html>

@@ -7,6 +7,7 @@
     <link href="global.css" rel="stylesheet" type="text/css" />
     <script language="javascript">
         self.focus();
+        function logout() { Communion_NetMeeting_ChatRoom.Logout(); }
     </script>
 </head>
 <body bottomMargin="0" onbeforeunload="logout()" leftMargin="0" topMargin="0" rightMargin="0">

@@ -13,9 +13,10 @@
     
     <script type="text/javascript">
         function onOk() {
-            var s2=getCheckUser2();
-
-            var url = "NetMeeting.aspx?BoardSid=<%=HttpUtility.UrlEncode(BoardSid) %>&UserSid="+s2;
+            var s2 = "";
+            var lb = document.getElementById('SelEmployee1_lbsEmployee');
+            for (var i = 0; i < lb.options.length; i++) s2 += lb.options[i].value + ";";
+            window.location.href = "SelPerson.aspx?BoardSid=<%=HttpUtility.UrlEncode(BoardSid) %>&sUserSid=" + s2;
         }
     </script>
 
