@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.MobileControls;
 using System.Web.SessionState;
 using System.Data.SqlClient;
 using System.Web.Profile;
