@@ -27,6 +27,7 @@
         </asp:DropDownList></td>
         <td align=left>
         共<%=RecordCount %>
+        &nbsp;<asp:Button ID="bnQuery" runat="server" CssClass="BnCss" Text="查  询" OnClick="bnQuery_Click" />
         </td>
     </tr>
     <tr>

@@ -29,6 +29,7 @@ public partial class Stuff_Duty_InfoList : ParentPage
             if (ebll.Delete(Convert.ToInt32(Request["Sid"])))
             {
                 this.Page.RegisterStartupScript("", "<script>alert('删除成功!');</script>");
+                BindDuty();
             }
             ebll.Close();
             ebll.Dispose();
