@@ -61,6 +61,15 @@
                 return false;
             }
         }
+        function onOkSel(sel, hdnSid, tx) {
+            var lb = document.getElementById(sel + '_lbsEmployee'), sid = "", name = "";
+            for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
+            document.getElementById(hdnSid).value = sid;
+            document.getElementById(tx).value = name;
+        }
+        function onOk1() { onOkSel('SelEmployee1', 'hdnReceiverSid', 'txReceiverTo'); }
+        function onOk2() { onOkSel('SelEmployee2', 'hdnCCSid', 'txCCTo'); }
+        function onOk3() { onOkSel('SelEmployee3', 'hdnBCCSid', 'txBCCTo'); }
     </script>
 </head>
 <body>

@@ -6,6 +6,14 @@
 <head runat="server">
     <title>无标题页</title>
 	<link href="../../Css/css.css" rel="stylesheet" type="text/css">
+    <script type="text/javascript">
+        function addphone(list, one) {
+            if (one.value == "") return;
+            list.value += one.value + "\r\n";
+            document.getElementById('Hidden1').value += one.value + ";";
+            one.value = "";
+        }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -9,6 +9,15 @@
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+        function onOk() {
+            var lb = document.getElementById('SelEmployee1_lbsEmployee'), sid = "", name = "";
+            for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
+            document.getElementById('hdnReceiverSid').value = sid;
+            document.getElementById('hdnReceiver').value = name;
+            document.getElementById('txReceiver').value = name;
+        }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
@@ -20,7 +29,7 @@
     <table>
     <tr>
     <td colspan=2 align=left>
-        <input value="<%=ReceiverName %>" type="text" class="TxCss" size="83" />&nbsp;
+        <input id="txReceiver" value="<%=ReceiverName %>" type="text" class="TxCss" size="83" />&nbsp;
     <input id="hdnReceiverSid" type="hidden" runat="server" /><input id="hdnReceiver" type="hidden" runat="server" />
         <asp:Button ID="bnSelect" runat="server" CssClass="BnCss" Text="选  择" />
         
