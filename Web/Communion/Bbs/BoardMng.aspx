@@ -12,7 +12,9 @@
     <script type="text/javascript">
         function onOk()
         {
-            var s2 = GetSelUserSid();
+            var s2 = "";
+            var lb = document.getElementById('SelEmployee1_lbsEmployee');
+            for (var i = 0; i < lb.options.length; i++) s2 += lb.options[i].value + ";";
             window.location.href = "BoardMng.aspx?BoardSid=<%=HttpUtility.UrlEncode(BoardSid) %>&UserSid="+s2;
         }
     </script>

@@ -32,7 +32,7 @@
                  <tr>
                  <td><img src="images/topic_0.gif" width="20" height="17"></td>
                  <td align="left">
-                 <a href=board.aspx?BoardSid=<%=Server.UrlEncode(BoardSid)%>><%=Server.HtmlEncode(BoardName)%></a>&nbsp;』
+                 <a href=ListView.aspx?BoardSid=<%=Server.UrlEncode(BoardSid)%>><%=Server.HtmlEncode(BoardName)%></a>&nbsp;』
                  </td>
                  <td rowspan=2 width=30%>
                  <%
