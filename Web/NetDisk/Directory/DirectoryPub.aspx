@@ -9,6 +9,14 @@
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+    function onOk1() {
+        var lb = document.getElementById("SelEmployee1_lbsEmployee"), sid = "", name = "";
+        for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
+        document.getElementById("hdnAnswerSid").value = sid;
+        document.getElementById("txAnswer").value = name;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
