@@ -183,6 +183,7 @@ insert into SysModule (ModuleCode, Name, Url) values
   ('002008005', '流程类别', 'Documents/FormMng/FlTypeList.aspx'),
   ('002008006', '新建动作', 'Documents/FormMng/FlActionPub.aspx'),
   ('002008007', '动作列表', 'Documents/FormMng/FlActionList.aspx'),
+  ('002008008', '新建固定流程', 'Documents/FormMng/FlowPub.aspx'),
   ('002008009', '固定流程', 'Documents/FormMng/FlowList.aspx'),
   ('003001', '论坛', ''),
   ('003001001', '论坛首页', 'Communion/Bbs/Index.aspx'),

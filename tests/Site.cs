@@ -96,8 +96,8 @@ public class Site
         return Send(HttpMethod.Post, target, body);
     }
 
-    /// <summary>Posts a file upload form (multipart), clicking the named button.</summary>
-    public string PostFile(Dictionary<string, string> values, string fileField, string fileName, byte[] content, string button)
+    /// <summary>Posts a file upload form (multipart), clicking the named button; to path if given, as an editor posts a page's fields elsewhere.</summary>
+    public string PostFile(Dictionary<string, string> values, string fileField, string fileName, byte[] content, string button, string path = null)
     {
         var fields = FormFields(Html);
         foreach (var (k, v) in values)
@@ -114,7 +114,7 @@ public class Site
         var file = Regex.Match(Html, "name=\"([^\"]*" + Regex.Escape(fileField) + ")\"").Groups[1].Value;
         form.Add(new ByteArrayContent(content), file == "" ? fileField : file, fileName);
         var action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase).Groups[1].Value;
-        return Send(HttpMethod.Post, new Uri(Url, WebUtility.HtmlDecode(action)), form);
+        return Send(HttpMethod.Post, new Uri(Url, WebUtility.HtmlDecode(path ?? action)), form);
     }
 
     public string Cookie(string name) => Cookies.GetValueOrDefault(name);

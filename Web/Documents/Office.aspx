@@ -8,7 +8,7 @@
     <!--引入css和js文件-->
     <link href="/text/editors/css/common.css"  rel="stylesheet" type="text/css"/>    
     <LINK href="/text/editors/css/web.css"  rel="stylesheet" type="text/css">    
-    <script src="http://203.0.113.10:8081/javascripts/edit/myocx.js" type="text/javascript"></script>   
+    <script src="<%= System.Configuration.ConfigurationManager.AppSettings["OfficeEditorHost"] %>/javascripts/edit/myocx.js" type="text/javascript"></script>   
 </head>
 <body onload="show_word();">
     <form id="form1" runat="server">

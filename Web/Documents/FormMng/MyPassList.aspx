@@ -40,6 +40,13 @@
                 <ItemStyle HorizontalAlign="Center" />
                 <HeaderStyle HorizontalAlign="Center" />
             </asp:TemplateField>
+            <asp:TemplateField HeaderText="审批">
+                <ItemTemplate>
+                <%# Eval("IsApprove").ToString().Trim().Equals("1") ? "" : "<a href='DocApprove.aspx?Sid=" + Eval("PathSid") + "'>审批</a>" %>
+                </ItemTemplate>
+                <ItemStyle HorizontalAlign="Center" />
+                <HeaderStyle HorizontalAlign="Center" />
+            </asp:TemplateField>
         </Columns>
     </asp:GridView>
     
