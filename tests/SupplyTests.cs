@@ -154,8 +154,12 @@ public class SupplyTests
         admin.Get("Car/Info/MaintainList.aspx");
         Assert.Contains("维修 管理员 2026-12-01 2026-12-02 321", Row(admin, car));
         var sid = Regex.Match(admin.Html, Regex.Escape(car) + ".*?MaintainView.aspx\\?Sid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        admin.Get("Car/Info/Maintain.aspx?Sid=" + sid);
+        admin.Post(new() { ["txMainCost"] = "400", ["hdnAnswerSid"] = "1;" }, "bnSave");
         admin.Get("Car/Info/MaintainView.aspx?Sid=" + sid);
         Assert.Contains("换轮胎", admin.Html);
+        Assert.Contains("400", admin.Html);
+        Assert.Contains("2026-12-02", admin.Html);
     }
 
     [Fact]

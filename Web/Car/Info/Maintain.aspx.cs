@@ -136,8 +136,8 @@ public partial class Car_Info_Maintain : ParentPage
             tmpModel.CarSid = Convert.ToInt32(dlCar.SelectedValue);
             tmpModel.TypeSid = Convert.ToInt32(dlType.SelectedValue);
             tmpModel.UserSid = str;
-            tmpModel.MainTimeF = FDate;
-            tmpModel.MainTimeT = TDate;
+            tmpModel.MainTimeF = Request.Form["txFDate"];
+            tmpModel.MainTimeT = Request.Form["txTDate"];
             tmpModel.MainCost = txMainCost.Text;
             tmpModel.MainReason = txReason.Text;
             tmpModel.Content = txContent.Text;
