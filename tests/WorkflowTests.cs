@@ -143,16 +143,27 @@ public class WorkflowTests
     }
 
     [Fact]
-    public void ACountersignedStepWaitsForEveryApproverAndOthersCannotTouchADraft()
+    public void OnlyTheApplicantDeletesADraft()
+    {
+        var admin = Site.SignIn();
+        var title = "删除" + Id();
+        var doc = Draft(admin, NewFlow(admin, "0", "测试员").Flow, title);
+        Site.SignIn("test", "test").Get($"{F}MyApplyList.aspx?ope=del&Sid={doc}");
+        admin.Get(F + "MyApplyList.aspx");
+        Assert.Contains(title, admin.Html);
+        admin.Get($"{F}MyApplyList.aspx?ope=del&Sid={doc}");
+        Assert.Contains("删除成功", admin.Html);
+        Assert.DoesNotContain(title, admin.Html);
+    }
+
+    [Fact]
+    public void ACountersignedStepWaitsForEveryApprover()
     {
         var admin = Site.SignIn();
         var (_, flow, _) = NewFlow(admin, "1", "管理员", "测试员");
         var title = "会签" + Id();
         var doc = Draft(admin, flow, title);
         var user = Site.SignIn("test", "test");
-        user.Get($"{F}MyApplyList.aspx?ope=del&Sid={doc}");
-        admin.Get(F + "MyApplyList.aspx");
-        Assert.Contains(title, admin.Html);
         admin.Get($"{F}MyApplyList.aspx?ope=send&Sid={doc}&Flow={flow}");
         Approve(user, title, "同意");
         admin.Get(F + "DocView.aspx?Sid=" + doc);

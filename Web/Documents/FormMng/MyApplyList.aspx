@@ -39,7 +39,7 @@
             <asp:BoundField DataField="StepSid" HeaderText="步骤">
                 <HeaderStyle HorizontalAlign="Left" />
             </asp:BoundField>
-            <asp:BoundField DataField="PubDate" HtmlEncode="False" DataFormatString="{0:yyyy-MM-dd hh:mm:ss}" HeaderText="申请时间">
+            <asp:BoundField DataField="PubDate" HtmlEncode="False" DataFormatString="{0:yyyy-MM-dd HH:mm:ss}" HeaderText="申请时间">
                 <HeaderStyle HorizontalAlign="Left" Width="100px" />
             </asp:BoundField>
             <asp:TemplateField HeaderText="查看">
