@@ -8,6 +8,17 @@ public class ForumTests
 {
     private static string NewName(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
 
+    /// <summary>Whether a GridView list shows the text on one of its pages, following the pager's links.</summary>
+    internal static bool Listed(Site site, string text)
+    {
+        for (var n = 2; !site.Html.Contains(text); n++)
+        {
+            if (!Regex.IsMatch(site.Html, "Page\\$" + n + "\\b")) return false;
+            site.Post(new() { ["__EVENTTARGET"] = "GridView1", ["__EVENTARGUMENT"] = "Page$" + n });
+        }
+        return true;
+    }
+
     /// <summary>A new category (CatPub), then a board in it (BoardList's 添加版块 to BoardPub); returns the board's Sid.</summary>
     private static string NewBoard(Site admin, string cat, string board)
     {
@@ -15,12 +26,14 @@ public class ForumTests
         admin.Post(new() { ["txName"] = cat, ["txContent"] = "说明" }, "bnSave");
         Assert.Contains("CatList.aspx", admin.Html);
         admin.Get("Communion/Bbs/CatList.aspx");
-        var catSid = Regex.Match(admin.Html, cat + ".*?CatPub.aspx\\?Sid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        Assert.True(Listed(admin, cat));
         admin.Get("Communion/Bbs/BoardList.aspx");
+        var catSid = Regex.Match(admin.Html, "<option value=\"(\\d+)\">" + cat + "</option>").Groups[1].Value;
         admin.Post(new() { ["dlCat"] = catSid }, "bnNew");
         Assert.Contains("BoardPub.aspx?CatSid=" + catSid, admin.Url.ToString());
         admin.Post(new() { ["txName"] = board, ["txContent"] = "版块说明" }, "bnSave");
         admin.Get("Communion/Bbs/BoardList.aspx");
+        Assert.True(Listed(admin, board));
         return Regex.Match(admin.Html, board + ".*?BoardMng.aspx\\?BoardSid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
     }
 
@@ -34,7 +47,7 @@ public class ForumTests
         Assert.NotEqual("", boardSid);
         // onOk() of the staff picker sends the chosen Sids as UserSid=2;
         admin.Get("Communion/Bbs/BoardMng.aspx?BoardSid=" + boardSid + "&UserSid=2;");
-        Assert.Contains("测试员", admin.Html);
+        Assert.Contains("<option value=\"2\">测试员</option>", Regex.Match(admin.Html, "<select[^>]*name=\"lbMaster\".*?</select>", RegexOptions.Singleline).Value);
         admin.Get("Communion/Bbs/Index.aspx");
         Assert.Matches(cat + "(.|\\n)*ListView.aspx\\?BoardSid=" + boardSid + ">" + board + "(.|\\n)*版主:\\s*测试员", admin.Html);
     }
@@ -103,7 +116,7 @@ public class ForumTests
         var sid = NewPoll(admin, name, "2;", "赞成", "反对");
         var user = Site.SignIn("test", "test");
         user.Get("Communion/Inquiry/VoteList.aspx");
-        Assert.Contains(name, user.Html);
+        Assert.True(Listed(user, name));
         user.Get("Communion/Inquiry/VoteView.aspx?Sid=" + sid);
         var item = Regex.Match(user.Html, "value=(\\d+) />赞成").Groups[1].Value;
         user.Post(new() { ["id"] = item }, "bnSave");
