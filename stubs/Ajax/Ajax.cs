@@ -2,7 +2,8 @@
 // RegisterTypeForAjax writes into the page a script object named after the type, with a function per
 // [AjaxMethod] method: Type.Method(arg, ..., callback) posts the arguments to ajax/<type>,<assembly>.ashx
 // (PageHandlerFactory, registered in web.config) and hands the callback {value, error}; without a
-// callback the call waits and returns that object.
+// callback the call waits and returns that object (while the page unloads, where browsers refuse a
+// waiting request, it is sent as a beacon).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -47,7 +48,8 @@ namespace Ajax
             "  x.setRequestHeader('Content-Type', 'application/x-www-form-urlencoded');\n" +
             "  var done = function () { var res; try { res = JSON.parse(x.responseText); } catch (e) { res = { value: null, error: x.responseText }; } if (cb) cb(res); return res; };\n" +
             "  if (cb) { x.onreadystatechange = function () { if (x.readyState == 4) done(); }; x.send(body); return null; }\n" +
-            "  x.send(body); return done();\n" +
+            "  try { x.send(body); } catch (e) { navigator.sendBeacon(url + '?_method=' + method, new Blob([body], { type: 'application/x-www-form-urlencoded' })); return { value: null, error: e.message }; }\n" +
+            "  return done();\n" +
             "}\n";
 
         public static void RegisterTypeForAjax(Type type)
