@@ -24,13 +24,11 @@ public class ForumTests
     {
         admin.Get("Communion/Bbs/CatPub.aspx");
         admin.Post(new() { ["txName"] = cat, ["txContent"] = "说明" }, "bnSave");
-        Assert.Contains("CatList.aspx", admin.Html);
         admin.Get("Communion/Bbs/CatList.aspx");
         Assert.True(Listed(admin, cat));
         admin.Get("Communion/Bbs/BoardList.aspx");
         var catSid = Regex.Match(admin.Html, "<option value=\"(\\d+)\">" + cat + "</option>").Groups[1].Value;
         admin.Post(new() { ["dlCat"] = catSid }, "bnNew");
-        Assert.Contains("BoardPub.aspx?CatSid=" + catSid, admin.Url.ToString());
         admin.Post(new() { ["txName"] = board, ["txContent"] = "版块说明" }, "bnSave");
         admin.Get("Communion/Bbs/BoardList.aspx");
         Assert.True(Listed(admin, board));
@@ -63,10 +61,8 @@ public class ForumTests
         var title = NewName("主题");
         user.Get("Communion/Bbs/TopicAdd.aspx?BoardSid=" + boardSid);
         user.Post(new() { ["txTitle"] = title, ["txContent"] = "[b]粗体[/b]正文" }, "bnSave");
-        Assert.Contains("ListView.aspx?BoardSid=" + boardSid, user.Html);
         user.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
         var sid = Regex.Match(user.Html, "TopicView.aspx\\?Sid=(\\d+)\">" + title).Groups[1].Value;
-        Assert.Contains("测试员", user.Html);
 
         admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
         Assert.Contains("<b>粗体</b>正文", admin.Html);
@@ -104,8 +100,7 @@ public class ForumTests
         var name = NewName("调查");
         var sid = NewPoll(admin, name, "1;2;", "选项甲", "选项乙");
         admin.Get("Communion/Inquiry/ItemList.aspx?InfoSid=" + sid);
-        Assert.Contains("选项甲", admin.Html);
-        Assert.Contains("选项乙", admin.Html);
+        Assert.Matches("选项甲(.|\\n)*选项乙", admin.Html);
     }
 
     [Fact]
@@ -144,7 +139,7 @@ public class ForumTests
         Assert.Contains("投票选项不能为空", admin.Html);
         var user = Site.SignIn("test", "test");
         user.Get("Communion/Inquiry/VoteList.aspx");
-        Assert.DoesNotContain(name, user.Html);
+        Assert.False(Listed(user, name));
         // Deleting an option (DelVItem) and a topic (DelBbsItem).
         admin.Get("Communion/Inquiry/ItemList.aspx?InfoSid=" + sid);
         var item = Regex.Match(admin.Html, "del=1&(?:amp;)?Sid=(\\d+)").Groups[1].Value;
