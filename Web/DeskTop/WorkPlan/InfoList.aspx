@@ -6,7 +6,7 @@
 <head id="Head1" runat="server">
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
-    <script type="text/javascript" src="../../Js/Calendar.js"></script>
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
     <script type="text/javascript">
     function checkallorno(chk) {
         var inputs = document.getElementsByTagName("input");
