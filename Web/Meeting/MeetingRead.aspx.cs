@@ -35,6 +35,7 @@ public partial class Meeting_MeetingRead : ParentPage
         {
             Sid = Request["Sid"].ToString();
             GetMeetingInfo(Convert.ToInt32(Sid));
+            UpdateStatus(Convert.ToInt32(Sid), "");
         }
     }
 

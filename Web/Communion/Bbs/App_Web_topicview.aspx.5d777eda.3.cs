@@ -186,7 +186,7 @@ namespace ASP {
         
         private void __Render__control10(System.Web.UI.HtmlTextWriter __w, System.Web.UI.Control parameterContainer) {
                 parameterContainer.Controls[0].RenderControl(__w);
-            if ((this.IsMaster(this.ItemSid, this.m_UserSid) || "UserRule".Trim().Equals("1"))) {
+            if ((this.IsMaster(this.ItemSid, this.m_UserSid) || this.Request.Cookies["UserRule"].Value.Trim().Equals("1"))) {
                     parameterContainer.Controls[1].RenderControl(__w);
             }
                 parameterContainer.Controls[2].RenderControl(__w);
@@ -771,7 +771,7 @@ this.WriteUTF8ResourceString(@__w, 0, 913, false);
              <td>
              ");
 
-      if (this.IsMaster(this.ItemSid, this.m_UserSid) || "UserRule".Trim().Equals("1")) {
+      if (this.IsMaster(this.ItemSid, this.m_UserSid) || this.Request.Cookies["UserRule"].Value.Trim().Equals("1")) {
                      string textHref = "";
                      string ope = "";
                      if (this.IsTop.Equals("0")) {

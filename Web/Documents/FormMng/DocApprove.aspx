@@ -6,6 +6,11 @@
 <head id="Head1" runat="server">
     <title>申请信息</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+    function WinOpen(url) {
+        window.open(url);
+    }
+    </script>
 </head>
 <body onload="ShowWord();">
     <form id="form1" runat="server">
