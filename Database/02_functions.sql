@@ -251,52 +251,36 @@ end $$;
 -- Attendance by WorkDate; going out, leave and business trips by PubDate (when they were entered;
 -- their FromTime is free text).
 create function DelWorkAttendN(fdate varchar, tdate varchar) returns integer
-language plpgsql as $$
-#variable_conflict use_column
-declare n int;
-begin
-  delete from Workattendn
-   where WorkDate >= oa_to_timestamp(DelWorkAttendN.fdate, timestamp '1900-01-01')
-     and WorkDate <= oa_to_timestamp(DelWorkAttendN.tdate, timestamp '1900-01-01');
-  get diagnostics n = row_count;
-  return n;
-end $$;
+language sql as $$
+  with d as (delete from Workattendn
+              where WorkDate between oa_to_timestamp(fdate, timestamp '1900-01-01') and oa_to_timestamp(tdate, timestamp '1900-01-01')
+              returning 1)
+  select count(*)::int from d
+$$;
 
 create function DelWorkOut(fdate varchar, tdate varchar) returns integer
-language plpgsql as $$
-#variable_conflict use_column
-declare n int;
-begin
-  delete from WorkOut
-   where PubDate >= oa_to_timestamp(DelWorkOut.fdate, timestamp '1900-01-01')
-     and PubDate <= oa_to_timestamp(DelWorkOut.tdate, timestamp '1900-01-01');
-  get diagnostics n = row_count;
-  return n;
-end $$;
+language sql as $$
+  with d as (delete from WorkOut
+              where PubDate between oa_to_timestamp(fdate, timestamp '1900-01-01') and oa_to_timestamp(tdate, timestamp '1900-01-01')
+              returning 1)
+  select count(*)::int from d
+$$;
 
 create function DelWorkLeave(fdate varchar, tdate varchar) returns integer
-language plpgsql as $$
-#variable_conflict use_column
-declare n int;
-begin
-  delete from WorkLeave
-   where PubDate >= oa_to_timestamp(DelWorkLeave.fdate, timestamp '1900-01-01')
-     and PubDate <= oa_to_timestamp(DelWorkLeave.tdate, timestamp '1900-01-01');
-  get diagnostics n = row_count;
-  return n;
-end $$;
+language sql as $$
+  with d as (delete from WorkLeave
+              where PubDate between oa_to_timestamp(fdate, timestamp '1900-01-01') and oa_to_timestamp(tdate, timestamp '1900-01-01')
+              returning 1)
+  select count(*)::int from d
+$$;
 
 create function DelWorkErrand(fdate varchar, tdate varchar) returns integer
-language plpgsql as $$
-#variable_conflict use_column
-declare n int;
-begin
-  delete from WorkErrand
-   where PubDate >= oa_to_timestamp(DelWorkErrand.fdate, timestamp '1900-01-01')
-     and PubDate <= oa_to_timestamp(DelWorkErrand.tdate, timestamp '1900-01-01');
-  get diagnostics n = row_count;
-  return n;
-end $$;
+language sql as $$
+  with d as (delete from WorkErrand
+              where PubDate between oa_to_timestamp(fdate, timestamp '1900-01-01') and oa_to_timestamp(tdate, timestamp '1900-01-01')
+              returning 1)
+  select count(*)::int from d
+$$;
 
 -- 17 DeleteFlow (Documents/FormMng/FlowList): a flow with its steps and their approvers.
 create function DeleteFlow(Sid int) returns integer

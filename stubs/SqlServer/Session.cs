@@ -19,7 +19,6 @@ sealed class Session(TcpClient tcp, string connString)
     readonly TdsWriter w = new();
     NpgsqlConnection pg;
     int packetSize = 4096;
-    long txn; // the descriptor of the open transaction begun by a TM request, 0 if none
 
     public void Run()
     {
@@ -27,14 +26,12 @@ sealed class Session(TcpClient tcp, string connString)
         {
             while (ReadMessage() is var (type, status, body) && body != null)
             {
-                if ((status & 0x08) != 0 && txn != 0) { Exec("rollback"); txn = 0; } // RESETCONNECTION: pooled reuse
                 switch (type)
                 {
                     case 0x12: PreLogin(); break;
                     case 0x10: if (!Login(body)) { w.Send(net, packetSize); return; } break;
                     case 0x01: Batch(body); break;
                     case 0x03: Rpc(body); break;
-                    case 0x0E: TransactionManager(body); break;
                     case 0x06: w.DoneToken(TdsWriter.Done, TdsWriter.Attn, 0, 0); break;
                     default: throw new InvalidDataException($"TDS packet type {type}");
                 }
@@ -171,16 +168,15 @@ sealed class Session(TcpClient tcp, string connString)
                     return outs;
                 }
             case Kind.Cursors: // SETOF refcursor: each cursor is one result set; cursors live only inside a transaction
-                bool own = txn == 0;
-                if (own) Exec("begin");
+                Exec("begin");
                 try
                 {
                     var cursors = new List<string>();
                     using (var r = Command(call).ExecuteReader()) while (r.Read()) cursors.Add(r.GetString(0));
                     foreach (var c in cursors) Results(Command($"fetch all from \"{c.Replace("\"", "\"\"")}\""), TdsWriter.DoneInProc, []);
-                    if (own) Exec("commit");
+                    Exec("commit");
                 }
-                catch { if (own) Exec("rollback"); throw; }
+                catch { Exec("rollback"); throw; }
                 break;
         }
         return null;
@@ -231,32 +227,9 @@ sealed class Session(TcpClient tcp, string connString)
         }
     }
 
-    void TransactionManager(byte[] body)
-    {
-        var r = new TdsReader(body, BinaryPrimitives.ReadInt32LittleEndian(body));
-        int request = r.U16();
-        Guard(TdsWriter.Done, "transaction", () =>
-        {
-            var id = BitConverter.GetBytes(txn);
-            if (request == 5) // BEGIN
-            {
-                if (txn == 0) Exec("begin");
-                txn = Environment.TickCount64 | 1;
-                w.EnvChange(8, BitConverter.GetBytes(txn), []);
-            }
-            else if (request is 7 or 8) // COMMIT, ROLLBACK
-            {
-                if (txn != 0) Exec(request == 7 ? "commit" : "rollback");
-                txn = 0;
-                w.EnvChange(request == 7 ? 9 : 10, [], id);
-            }
-            w.DoneToken(TdsWriter.Done, 0, 0, 0);
-        });
-    }
-
     NpgsqlCommand Command(string sql)
     {
-        if (pg.State != System.Data.ConnectionState.Open) { pg.Dispose(); pg = new NpgsqlConnection(connString); pg.Open(); txn = 0; }
+        if (pg.State != System.Data.ConnectionState.Open) { pg.Dispose(); pg = new NpgsqlConnection(connString); pg.Open(); }
         return new NpgsqlCommand(sql, pg);
     }
 

@@ -71,17 +71,10 @@ static class TSql
             if (k.K == K.Str && prev == "as") { k.K = K.QId; k.S = "\"" + k.S[1..^1].Replace("''", "'").Replace("\"", "\"\"") + "\""; }
             if (k.K == K.QId) { string id = k.S[1..^1].Replace("\"\"", "\""); names[id.ToLowerInvariant()] = id; continue; }
             if (k.K != K.Word) continue;
-            if (l == "set" && L(Next(i)) is "nocount" or "fmtonly" or "no_browsetable" && L(Next(Next(i))) is "on" or "off")
-            {   // SET NOCOUNT / FMTONLY / NO_BROWSETABLE ON|OFF: nothing to do in PostgreSQL
-                int end = Next(Next(i));
-                Blank(i, L(Next(end)) == ";" ? Next(end) : end);
-            }
-            else if (l == "@@identity") k.S = "lastval_or_null()";
+            if (l == "@@identity") k.S = "lastval_or_null()";
             else if (l[0] == '@') k.S = param?.Invoke(l) ?? k.S;
             else if (l == "like") k.S = "ilike"; // SQL Server's collation is case-insensitive
-            else if (l == "isnull" && L(Next(i)) == "(") k.S = "coalesce";
-            else if (prev == "as" && l is "datetime" or "smalldatetime") k.S = "timestamp";
-            else if (prev == "as" && l is "nvarchar" or "nchar" or "ntext") k.S = l[1..];
+            else if (prev == "as" && l == "datetime") k.S = "timestamp";
             else if (l == "datepart" && L(Next(i)) == "(" && DateParts.TryGetValue(L(Next(Next(i))), out var part) && L(Next(Next(Next(i)))) == ",")
             {   // datepart(year, x) -> year(x)
                 k.S = part;

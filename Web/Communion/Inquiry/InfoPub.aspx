@@ -11,15 +11,10 @@
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript">
         function onOk() {
-            var sUserSid = "", sUser = "";
-            var lb = document.getElementById('SelEmployee1_lbsEmployee');
-            for (var i = 0; i < lb.options.length; i++) {
-                sUserSid += lb.options[i].value + ";";
-                sUser += lb.options[i].text + ";";
-            }
-            document.getElementById('hdnReceiverSid').value = sUserSid;
-            document.getElementById('hdnReceiver').value = sUser;
-            document.getElementById('txReceiver').value = sUser;
+            var c = SelEmployeeChosen('SelEmployee1');
+            document.getElementById('hdnReceiverSid').value = c.sid;
+            document.getElementById('hdnReceiver').value = c.name;
+            document.getElementById('txReceiver').value = c.name;
         }
         function Check() {
             if (document.getElementById('txName').value == '') {

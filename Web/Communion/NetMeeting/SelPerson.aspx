@@ -13,9 +13,7 @@
     
     <script type="text/javascript">
         function onOk() {
-            var s2 = "";
-            var lb = document.getElementById('SelEmployee1_lbsEmployee');
-            for (var i = 0; i < lb.options.length; i++) s2 += lb.options[i].value + ";";
+            var s2 = SelEmployeeChosen('SelEmployee1').sid;
             window.location.href = "SelPerson.aspx?BoardSid=<%=HttpUtility.UrlEncode(BoardSid) %>&sUserSid=" + s2;
         }
     </script>

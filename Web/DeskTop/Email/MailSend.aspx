@@ -62,10 +62,9 @@
             }
         }
         function onOkSel(sel, hdnSid, tx) {
-            var lb = document.getElementById(sel + '_lbsEmployee'), sid = "", name = "";
-            for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
-            document.getElementById(hdnSid).value = sid;
-            document.getElementById(tx).value = name;
+            var c = SelEmployeeChosen(sel);
+            document.getElementById(hdnSid).value = c.sid;
+            document.getElementById(tx).value = c.name;
         }
         function onOk1() { onOkSel('SelEmployee1', 'hdnReceiverSid', 'txReceiverTo'); }
         function onOk2() { onOkSel('SelEmployee2', 'hdnCCSid', 'txCCTo'); }

@@ -11,11 +11,10 @@
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript">
         function onOk() {
-            var lb = document.getElementById('SelEmployee1_lbsEmployee'), sid = "", name = "";
-            for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
-            document.getElementById('hdnReceiverSid').value = sid;
-            document.getElementById('hdnReceiver').value = name;
-            document.getElementById('txReceiver').value = name;
+            var c = SelEmployeeChosen('SelEmployee1');
+            document.getElementById('hdnReceiverSid').value = c.sid;
+            document.getElementById('hdnReceiver').value = c.name;
+            document.getElementById('txReceiver').value = c.name;
         }
     </script>
 </head>

@@ -14,11 +14,9 @@
          function onOk() {
             var sUserSid="";
             var sUser="";
-            var lb = document.getElementById('SelEmployee1_lbsEmployee');
-            for (var i = 0; i < lb.options.length; i++) {
-                sUserSid += lb.options[i].value + ";";
-                sUser += lb.options[i].text + ";";
-            }
+            var c = SelEmployeeChosen('SelEmployee1');
+            sUserSid = c.sid;
+            sUser = c.name;
            
             document.getElementById('hdnReceiverSid').value=sUserSid;
             document.getElementById('hdnReceiver').value=sUser;

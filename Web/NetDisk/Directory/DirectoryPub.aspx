@@ -11,10 +11,9 @@
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript">
     function onOk1() {
-        var lb = document.getElementById("SelEmployee1_lbsEmployee"), sid = "", name = "";
-        for (var i = 0; i < lb.options.length; i++) { sid += lb.options[i].value + ";"; name += lb.options[i].text + ";"; }
-        document.getElementById("hdnAnswerSid").value = sid;
-        document.getElementById("txAnswer").value = name;
+        var c = SelEmployeeChosen("SelEmployee1");
+        document.getElementById("hdnAnswerSid").value = c.sid;
+        document.getElementById("txAnswer").value = c.name;
     }
     </script>
 </head>
