@@ -53,7 +53,7 @@ public class MessageTests
     }
 
     [Fact]
-    public void AScheduledMobileMessageIsStoredAndListedThoughNoGatewayAcceptsIt()
+    public void AScheduledMobileMessageIsSentToEachNumberAndListed()
     {
         var admin = Site.SignIn();
         var text = Unique("手机");
@@ -63,7 +63,10 @@ public class MessageTests
             ["Hidden1"] = "13800000001;13800000002", ["txtMsg"] = text, ["ChBTime"] = "on",
             ["TxtSendTime"] = "2030-01-02 09:30", ["ButSendNow.x"] = "1", ["ButSendNow.y"] = "1"
         });
-        Assert.Contains("发送失败", admin.Html);
+        Assert.Contains("发送成功!", admin.Html);
+        var outbox = File.ReadAllLines(Path.Combine(StartTests.RepoRoot(), "Web/App_Data/SmsOutbox.txt"));
+        Assert.Contains("13800000001\t" + text + "\t2030-01-02 09:30", outbox);
+        Assert.Contains("13800000002\t" + text + "\t2030-01-02 09:30", outbox);
         admin.Get("DeskTop/Msg/MobileListL.aspx");
         var row = Regex.Match(admin.Html, "13800000001</td><td[^>]*>" + text + "[\\s\\S]*?MobileView.aspx\\?Sid=(\\d+)");
         Assert.True(row.Success, "the message is listed under its number");
@@ -71,6 +74,10 @@ public class MessageTests
         admin.Get("DeskTop/Msg/MobileView.aspx?Sid=" + row.Groups[1].Value);
         Assert.Contains(text, admin.Html);
         Assert.Contains("13800000001", admin.Html);
+
+        admin.Get("DeskTop/Msg/MobliePub.aspx");
+        admin.Post(new() { ["Hidden1"] = "", ["txtMsg"] = text, ["ButSendNow.x"] = "1", ["ButSendNow.y"] = "1" });
+        Assert.Contains("发送失败!", admin.Html);
     }
 
     [Fact]
