@@ -110,6 +110,20 @@ public class WorkflowTests
     }
 
     [Fact]
+    public void NewSelOpensNewApplyForTheChosenFlow()
+    {
+        var s = Site.SignIn();
+        var (type, flow, _) = NewFlow(s, "0", "测试员");
+        s.Get(F + "NewSel.aspx");
+        s.Post(new(), "bnNew");
+        Assert.Contains("alert('请选择流程!')", s.Html);
+        s.Post(new() { ["dlType"] = type, ["__EVENTTARGET"] = "dlType" });
+        s.Post(new() { ["dlFlow"] = flow }, "bnNew");
+        Assert.Equal("/" + F + "NewApply.aspx?Flow=" + flow, s.Url.PathAndQuery);
+        Assert.NotEqual("", Draft(s, flow, "新建" + Id()));
+    }
+
+    [Fact]
     public void ASentDocumentShowsItsRouteAndLeavesTheDrafts()
     {
         var s = Site.SignIn();

@@ -30,6 +30,9 @@
         &nbsp;&nbsp;
         <asp:Button ID="bnQuery" runat="server" CssClass="BnCss" onclick="bnQuery_Click" 
             Text="查询路径" />
+        &nbsp;&nbsp;
+        <asp:Button ID="bnNew" runat="server" CssClass="BnCss" onclick="bnNew_Click" 
+            Text="新建公文" />
         </td>
     </tr>
     <tr>
@@ -58,6 +61,9 @@
     </tr>
     </table>
     </ContentTemplate>
+    <Triggers>
+        <asp:PostBackTrigger ControlID="bnNew" />
+    </Triggers>
     </asp:UpdatePanel>
     </form>
 </body>

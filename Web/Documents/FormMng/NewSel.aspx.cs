@@ -99,6 +99,13 @@ public partial class Documents_FormMng_NewSel : ParentPage
         else
             BindFlowStep(-1);
     }
+    protected void bnNew_Click(object sender, EventArgs e)
+    {
+        if (dlFlow.SelectedValue != "")
+            Response.Redirect("NewApply.aspx?Flow=" + dlFlow.SelectedValue);
+        else
+            ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('请选择流程!');</script>");
+    }
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         // Header and footer rows have RowIndex -1, so only data rows get their action id in column
