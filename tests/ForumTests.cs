@@ -77,6 +77,28 @@ public class ForumTests
         Assert.Matches(title + "(.|\\n)*?<td>2</td><td>1</td>", admin.Html); // two views, one reply
     }
 
+    [Fact]
+    public void J23_ATopicIsRetitledThroughItsEditLink()
+    {
+        var admin = Site.SignIn();
+        var boardSid = NewBoard(admin, NewName("大类"), NewName("版块"));
+        admin.Get("Communion/Bbs/TopicAdd.aspx?BoardSid=" + boardSid);
+        admin.Post(new() { ["txTitle"] = NewName("旧题"), ["txContent"] = "原来的正文" }, "bnSave");
+        admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
+        var sid = Regex.Match(admin.Html, "TopicView.aspx\\?Sid=(\\d+)\">旧题").Groups[1].Value;
+        admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
+        admin.Get("Communion/Bbs/" + Regex.Match(admin.Html, "TopicEdit.aspx\\?Sid=\\d+").Value);
+        Assert.Contains("原来的正文", admin.Html);
+        var title = NewName("新题");
+        admin.Post(new() { ["txTitle"] = title }, "bnSave");
+        Assert.Contains("window.location='TopicView.aspx?Sid=" + sid + "'", admin.Html);
+        admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
+        Assert.Contains("TopicView.aspx?Sid=" + sid + "\">" + title, admin.Html);
+        admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
+        Assert.Contains(title, admin.Html);
+        Assert.Contains("原来的正文", admin.Html);
+    }
+
     /// <summary>InfoPub with the receivers the picker's onOk() puts in hdnReceiverSid; returns the poll's Sid from InfoList.</summary>
     private static string NewPoll(Site admin, string name, string receivers, params string[] options)
     {
