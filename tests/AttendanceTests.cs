@@ -98,6 +98,17 @@ public class AttendanceTests
     }
 
     [Fact]
+    public void SlotsKeepTheirOrderAfterOneIsSavedUnchanged()
+    {
+        var site = Site.SignIn();
+        site.Get("Stuff/WorkAttend/TimeSet.aspx?ope=mod&Sid=1");
+        site.Post(new(), "bnSave");
+        Assert.Matches(">8:30<[\\s\\S]*>17:30<", site.Html);
+        site.Get("DeskTop/Attendance/AttendPubN.aspx");
+        Assert.Matches(">8:30<[\\s\\S]*>17:30<", site.Html);
+    }
+
+    [Fact]
     public void ClearingDataRemovesOnlyTheTickedKinds()
     {
         var site = Site.SignIn();

@@ -140,6 +140,7 @@ public class ForumTests
         Assert.Contains("投票成功", user.Html);
         user.Get("Communion/Inquiry/VoteResult.aspx?Sid=" + sid);
         Assert.Matches("赞成</td>\\s*<td[^>]*>　1票", user.Html);
+        Assert.Matches("赞成[\\s\\S]*反对", user.Html);
         admin.Get("Communion/Inquiry/VoteResult2.aspx?Sid=" + sid);
         Assert.Contains("测试员;", admin.Html);
         Assert.Matches("<font color=\"#ff0000\">1</font>", admin.Html);

@@ -5,9 +5,11 @@
 //
 // It listens on 127.0.0.1 only and accepts any login. Each client TCP connection gets one PostgreSQL session for its
 // whole life. SQL batches and sp_executesql are translated from the T-SQL forms the code sends (TSql.cs); parameter
-// values are inlined as untyped literals ('5', '2026/12/1') so PostgreSQL infers their type from the context, as SQL
+// values go to PostgreSQL as untyped parameters (the value as text) so it infers their type from the context, as SQL
 // Server converts them implicitly; int parameters go as numbers, byte[] as bytea. Result column names come back in
 // the case the CREATE TABLE statements of the Database folder (third argument) or the statement itself write them.
+// A SELECT that names no ORDER BY (nor GROUP BY, UNION, DISTINCT or an aggregate) is ordered by the primary key of
+// the first table in its FROM, as SQL Server answers it in the order of its clustered key.
 // At the first login it installs builtins.sql (getdate, year/month/day, + on text ...) into the database.
 //
 // Stored procedures: a procedure Name with parameters @a, @b is the PostgreSQL function Name(a ..., b ...). A call

@@ -132,14 +132,24 @@ sealed class Session(TcpClient tcp, string connString)
         });
     }
 
-    // Runs T-SQL text: translated, parameter values inlined as untyped literals, results sent with doneToken.
+    // Runs T-SQL text: translated, parameter values passed as untyped parameters, results sent with doneToken.
     Dictionary<string, object> Statement(string sql, List<Param> ps, byte doneToken)
     {
         var names = new Dictionary<string, string>();
-        var values = ps.ToDictionary(p => p.Name.ToLowerInvariant(), p => TSql.Literal(p.Value, false));
-        string text = TSql.Translate(sql, n => values.GetValueOrDefault(n), names);
-        if (text.Trim().Trim(';').Trim() != "") Results(Command(text), doneToken, names);
+        var values = ps.ToDictionary(p => p.Name.ToLowerInvariant(), p => p.Value);
+        var args = new List<NpgsqlParameter>();
+        string text = TSql.Translate(sql, n => values.TryGetValue(n, out var v) ? Bind(args, TSql.Parameter(v, false)) : null, names);
+        if (text.Trim().Trim(';').Trim() != "") Results(Command(text, args), doneToken, names);
         return null; // output parameters of sp_executesql are not supported: they come back with their input value
+    }
+
+    // Adds a parameter to the command's list and gives its placeholder; each use of a value is a parameter of its own,
+    // so PostgreSQL infers each one's type from its own context.
+    static string Bind(List<NpgsqlParameter> args, NpgsqlParameter p)
+    {
+        p.ParameterName = "p" + args.Count;
+        args.Add(p);
+        return "@" + p.ParameterName;
     }
 
     // A stored procedure call: PostgreSQL function name(arg => value, ...) with the arguments the client sent.
@@ -148,20 +158,21 @@ sealed class Session(TcpClient tcp, string connString)
         name = name.Replace("[", "").Replace("]", "");
         if (name.StartsWith("dbo.", StringComparison.OrdinalIgnoreCase)) name = name[4..];
         var proc = Procs.GetOrAdd(name, Lookup);
+        var values = new List<NpgsqlParameter>();
         var args = ps.Where(p => proc.Inputs.Contains(Arg(p)) || !p.Output)
-            .Select(p => $"\"{Arg(p)}\" => {TSql.Literal(p.Value, true)}");
+            .Select(p => $"\"{Arg(p)}\" => {Bind(values, TSql.Parameter(p.Value, true))}").ToList();
         string call = $"select * from {proc.Call}({string.Join(", ", args)})";
         var kind = proc.Kind == Kind.Out && !ps.Any(p => p.Output) ? Kind.Table : proc.Kind;
         switch (kind)
         {
-            case Kind.Table: Results(Command(call), TdsWriter.DoneInProc, []); break;
-            case Kind.Void: Command(call).ExecuteNonQuery(); break;
+            case Kind.Table: Results(Command(call, values), TdsWriter.DoneInProc, []); break;
+            case Kind.Void: Command(call, values).ExecuteNonQuery(); break;
             case Kind.Count:
-                var n = Command(call).ExecuteScalar();
+                var n = Command(call, values).ExecuteScalar();
                 w.DoneToken(TdsWriter.DoneInProc, TdsWriter.More | TdsWriter.Count, 0xC5, n is null or DBNull ? 0 : Convert.ToInt64(n));
                 break;
             case Kind.Out:
-                using (var r = Command(call).ExecuteReader())
+                using (var r = Command(call, values).ExecuteReader())
                 {
                     var outs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
                     if (r.Read()) for (int i = 0; i < r.FieldCount; i++) outs[r.GetName(i)] = r.GetValue(i);
@@ -172,7 +183,7 @@ sealed class Session(TcpClient tcp, string connString)
                 try
                 {
                     var cursors = new List<string>();
-                    using (var r = Command(call).ExecuteReader()) while (r.Read()) cursors.Add(r.GetString(0));
+                    using (var r = Command(call, values).ExecuteReader()) while (r.Read()) cursors.Add(r.GetString(0));
                     foreach (var c in cursors) Results(Command($"fetch all from \"{c.Replace("\"", "\"\"")}\""), TdsWriter.DoneInProc, []);
                     Exec("commit");
                 }
@@ -227,10 +238,12 @@ sealed class Session(TcpClient tcp, string connString)
         }
     }
 
-    NpgsqlCommand Command(string sql)
+    NpgsqlCommand Command(string sql, List<NpgsqlParameter> args = null)
     {
         if (pg.State != System.Data.ConnectionState.Open) { pg.Dispose(); pg = new NpgsqlConnection(connString); pg.Open(); }
-        return new NpgsqlCommand(sql, pg);
+        var cmd = new NpgsqlCommand(sql, pg);
+        if (args != null) cmd.Parameters.AddRange(args.ToArray());
+        return cmd;
     }
 
     void Exec(string sql) { using var c = Command(sql); c.ExecuteNonQuery(); }

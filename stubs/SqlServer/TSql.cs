@@ -4,6 +4,8 @@
 // with a datetime) is installed in the database from builtins.sql instead of being rewritten here.
 using System.Globalization;
 using System.Text;
+using Npgsql;
+using NpgsqlTypes;
 
 namespace SqlServer;
 
@@ -24,6 +26,12 @@ static class TSql
         ["minute"] = "minute", ["mi"] = "minute", ["n"] = "minute", ["second"] = "second", ["ss"] = "second", ["s"] = "second",
     };
     static readonly HashSet<string> Clauses = ["select", "from", "where", "set", "on", "having", "by", "values", "when", "then", "else"];
+    static readonly HashSet<string> Unordered = ["order", "group", "union", "except", "intersect", "distinct"];
+    static readonly HashSet<string> Aggregates = ["count", "sum", "max", "min", "avg"];
+    static readonly HashSet<string> NoAlias = ["where", "inner", "left", "right", "full", "cross", "join", "on", "group", "order", "having", "union"];
+
+    /// <summary>lowercase table name -> its primary key column, from the CREATE TABLE statements of the Database folder.</summary>
+    public static readonly Dictionary<string, string> Keys = [];
 
     public static List<Tok> Lex(string s)
     {
@@ -54,7 +62,7 @@ static class TSql
         return r;
     }
 
-    // Rewrites one T-SQL batch. param maps "@name" (lowercase) to the SQL literal of its value, or null.
+    // Rewrites one T-SQL batch. param maps "@name" (lowercase) to the placeholder of its value, or null.
     // names collects the identifiers the statement writes (lowercase -> as written), for the result column names.
     public static string Translate(string sql, Func<string, string> param, Dictionary<string, string> names)
     {
@@ -81,6 +89,26 @@ static class TSql
                 Blank(Next(Next(i)), Next(Next(Next(i))));
             }
             else names[l] = k.S;
+        }
+
+        // A SELECT that names no order (and no grouping, union or aggregate) is answered in the order of its first
+        // table's primary key, as SQL Server answers it from its clustered key.
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (L(i) != "select" || L(Prev(i)) is "union" or "all" or "except" or "intersect") continue;
+            int end = i + 1, depth = 0, from = -1;
+            bool plain = true;
+            for (; end < t.Count; end++)
+                if (L(end) == "(") depth++;
+                else if (L(end) == ")" && depth-- == 0) break;
+                else if (L(end) == ";" && depth == 0) break;
+                else if (depth == 0 && (Unordered.Contains(L(end)) || Aggregates.Contains(L(end)) && L(Next(end)) == "(")) plain = false;
+                else if (depth == 0 && L(end) == "from" && from < 0) from = end;
+            int table = Next(from), alias = Next(table);
+            if (!plain || from < 0 || table >= t.Count || t[table].K != K.Word || !Keys.TryGetValue(L(table), out var key)) continue;
+            if (L(alias) == "as") alias = Next(alias);
+            string name = alias < t.Count && t[alias].K is K.Word or K.QId && !NoAlias.Contains(L(alias)) ? t[alias].S : t[table].S;
+            t.Insert(end, new Tok(K.Word, " order by " + name + "." + key));
         }
 
         for (int i = 0; i < t.Count; i++)
@@ -129,30 +157,31 @@ static class TSql
         return "";
     }
 
-    // The SQL literal for a parameter value: an untyped quoted literal so PostgreSQL infers the type from context
-    // (int column = '5', timestamp column >= '2026/12/1'); ints as numbers unless quoteAll; byte[] as bytea.
-    public static string Literal(object v, bool quoteAll)
+    // The Npgsql parameter for a value: untyped (the value as text) so PostgreSQL infers the type from context
+    // (int column = '5', timestamp column >= '2026/12/1'), as it does for a quoted literal; ints as numbers unless
+    // quoteAll; byte[] as bytea.
+    public static NpgsqlParameter Parameter(object v, bool quoteAll)
     {
         var inv = CultureInfo.InvariantCulture;
+        if (v is byte[]) return new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Bytea, Value = v };
+        if (v is long n && !quoteAll)
+            return new NpgsqlParameter { NpgsqlDbType = n == (int)n ? NpgsqlDbType.Integer : NpgsqlDbType.Bigint, Value = n == (int)n ? (int)n : n };
         string s = v switch
         {
             null => null,
-            long n when !quoteAll => n < 0 ? $"({n})" : n.ToString(inv),
-            byte[] b => "'\\x" + Convert.ToHexString(b) + "'::bytea",
             bool b => b ? "1" : "0",
             DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss.fff", inv),
             double d => d.ToString("R", inv),
             float f => f.ToString("R", inv),
             IFormattable f => f.ToString(null, inv),
-            _ => v.ToString(),
+            _ => v.ToString().Replace("\0", ""),
         };
-        if (s == null) return "NULL";
-        if (v is byte[] || v is long && !quoteAll && s[0] != '\'') return s;
-        return "'" + s.Replace("\0", "").Replace("'", "''") + "'";
+        return new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Unknown, Value = (object)s ?? DBNull.Value };
     }
 
     // lowercase -> declared case of the identifiers in the .sql files of the Database folder: the table and column
     // names of CREATE TABLE first, then any other identifier (such as the columns a function RETURNS TABLE).
+    // Fills Keys with each table's primary key column on the way.
     public static Dictionary<string, string> LoadNames(string dir)
     {
         var tables = new Dictionary<string, string>();
@@ -160,10 +189,13 @@ static class TSql
         foreach (var f in Directory.GetFiles(dir, "*.sql", SearchOption.AllDirectories).Order())
         {
             var t = Lex(File.ReadAllText(f, Encoding.UTF8)).Where(x => x.K is K.Word or K.QId or K.Punct).ToList();
+            string table = "", column = "";
             for (int i = 0, depth = -1; i < t.Count; i++)
             {
                 string s = t[i].K == K.QId ? t[i].S.Trim('"') : t[i].S, l = s.ToLowerInvariant();
-                if (l == "table" && i > 0 && t[i - 1].S.Equals("create", StringComparison.OrdinalIgnoreCase)) depth = 0;
+                if (l == "table" && i > 0 && t[i - 1].S.Equals("create", StringComparison.OrdinalIgnoreCase)) { depth = 0; table = t[i + 1].S.Trim('"').ToLowerInvariant(); }
+                if (l == "(" && depth == 0 || l == "," && depth == 1) column = t[i + 1].S.Trim('"');
+                if (depth == 1 && l == "key" && t[i - 1].S.Equals("primary", StringComparison.OrdinalIgnoreCase)) Keys[table] = column;
                 if (depth >= 0 && l == "(") depth++;
                 if (depth > 0 && l == ")" && --depth == 0) depth = -1;
                 if (t[i].K == K.Punct || l == s) continue;
