@@ -81,6 +81,24 @@ public class BookTests
     }
 
     [Fact]
+    public void ALendingRecordIsViewedFromTheList()
+    {
+        var admin = Site.SignIn();
+        var book = Unique("朝花");
+        var (typeSid, bookSid) = AddBook(admin, Unique("查看类"), book);
+        var note = Unique("查看备注");
+        OpenLending(admin, typeSid);
+        admin.Post(new() { ["__EVENTTARGET"] = "", ["dlBook"] = bookSid, ["hdnAnswerSid"] = "2;", ["txFDate"] = "2026-11-05", ["txContent"] = note }, "bnSave");
+        admin.Get("Book/Info/BookOpeList.aspx");
+        var sid = Regex.Match(admin.Html, "<tr[^>]*>(?:(?!</tr>).)*" + note + "(?:(?!</tr>).)*BookOpeView.aspx\\?Sid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        admin.Get("Book/Info/BookOpeView.aspx?Sid=" + sid);
+        Assert.Contains(book, admin.Html);
+        Assert.Contains("测试员", admin.Html);
+        Assert.Contains("2026-11-05", admin.Html);
+        Assert.Contains(note, admin.Html);
+    }
+
+    [Fact]
     public void LendingToTwoBorrowersIsRefused()
     {
         var admin = Site.SignIn();
