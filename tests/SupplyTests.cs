@@ -163,6 +163,23 @@ public class SupplyTests
     }
 
     [Fact]
+    public void AMaintenanceItemAddedIsOfferedAndListed()
+    {
+        var admin = Site.SignIn();
+        var car = Unique("面包车");
+        var carSid = AddCar(admin, car);
+        var item = Unique("项目");
+        admin.Get("Car/Info/MaintainConstruct.aspx");
+        admin.Post(new() { ["txName"] = item }, "bnSave");
+        admin.Get("Car/Info/Maintain.aspx");
+        var typeSid = Option(admin, item);
+        Assert.NotEqual("", typeSid);
+        admin.Post(new() { ["dlCar"] = carSid, ["dlType"] = typeSid, ["hdnAnswerSid"] = "1;", ["txMainCost"] = "50", ["txFDate"] = "2026-12-03", ["txTDate"] = "2026-12-04" }, "bnSave");
+        admin.Get("Car/Info/MaintainList.aspx");
+        Assert.Contains(item + " 管理员", Row(admin, car));
+    }
+
+    [Fact]
     public void AnApplicationWithTwoApproversIsRefused()
     {
         var admin = Site.SignIn();
