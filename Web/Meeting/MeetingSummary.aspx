@@ -6,6 +6,18 @@
 <head runat="server">
     <title>会议纪要</title>
     <link href="../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+    function Check()
+    {
+        if (document.getElementById("txContent").value.length==0)
+        {
+            alert ("请填写会议纪要！");
+            document.getElementById("txContent").focus();
+            return false;
+        }
+        return true;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -7,6 +7,18 @@
     <title>图书归还</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
+    <script type="text/javascript">
+    function Check()
+    {
+        if (document.getElementById("txTDate").value.length==0)
+        {
+            alert ("请选择归还日期！");
+            return false;
+        }
+        return true;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -6,6 +6,7 @@
 <head runat="server">
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -61,6 +61,20 @@
                 return false;
             }
         }
+        function Check()
+        {
+            if (document.getElementById("hdnReceiverSid").value.length<=0)
+            {
+                alert("收件人不能为空！");
+                return false;
+            }
+            if (document.getElementById("txTitle").value.length<=0)
+            {
+                alert("邮件主题不能为空！");
+                return false;
+            }
+            return true;
+        }
         function onOkSel(sel, hdnSid, tx) {
             var c = SelEmployeeChosen(sel);
             document.getElementById(hdnSid).value = c.sid;

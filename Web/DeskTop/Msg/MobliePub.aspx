@@ -6,7 +6,27 @@
 <head runat="server">
     <title>无标题页</title>
 	<link href="../../Css/css.css" rel="stylesheet" type="text/css">
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
     <script type="text/javascript">
+        function textCounter(field, countfield, maxlimit) {
+            if (field.value.length > maxlimit) field.value = field.value.substring(0, maxlimit);
+            document.getElementById(countfield).value = maxlimit - field.value.length;
+        }
+        function onephone(field, maxlimit) {
+            field.value = field.value.replace(/[^0-9]/g, "").substring(0, maxlimit);
+        }
+        function f1() {
+            if (document.getElementById('Hidden1').value == "") {
+                alert('请输入手机号!');
+                return false;
+            }
+            var msg = document.getElementById('txtMsg').value;
+            if (msg == "" || msg == "请输入您的发送内容") {
+                alert('请输入您的发送内容!');
+                return false;
+            }
+            return true;
+        }
         function addphone(list, one) {
             if (one.value == "") return;
             list.value += one.value + "\r\n";
@@ -33,6 +53,7 @@
 														<tr>
 															<td vAlign="top" align="center">
 															    <asp:TextBox ID="txtMsg" runat="server" Height="100px" Width="200px" TextMode="MultiLine" onmouseover="javascript: if (this.value=='请输入您的发送内容'){ this.value='';this.select();}" onmouseup="textCounter(this,'txtLenth',63)" onkeyup="textCounter(this,'txtLenth',63)">请输入您的发送内容</asp:TextBox>
+																<br />还可输入<input id="txtLenth" name="txtLenth" type="text" value="63" size="3" readonly />字
 																 </td>
 														</tr>
 														<tr>

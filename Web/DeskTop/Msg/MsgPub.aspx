@@ -10,6 +10,17 @@
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript">
+        function Check() {
+            if (document.getElementById('hdnReceiverSid').value == '') {
+                alert('请选择接收人!');
+                return false;
+            }
+            if (document.getElementById('txContent').value == '') {
+                alert('请填写短信内容!');
+                return false;
+            }
+            return true;
+        }
         function onOk() {
             var c = SelEmployeeChosen('SelEmployee1');
             document.getElementById('hdnReceiverSid').value = c.sid;

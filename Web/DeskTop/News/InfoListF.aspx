@@ -6,6 +6,28 @@
 <head id="Head1" runat="server">
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
+    <script type="text/javascript">
+    function checkallorno(chk) {
+        var inputs = document.getElementsByTagName("input");
+        for (var i = 0; i < inputs.length; i++) {
+            if (inputs[i].type == "checkbox" && inputs[i].id != chk.id) {
+                inputs[i].checked = chk.checked;
+            }
+        }
+    }
+
+    function deleteit(form) {
+        var inputs = form.getElementsByTagName("input");
+        for (var i = 0; i < inputs.length; i++) {
+            if (inputs[i].type == "checkbox" && inputs[i].id.indexOf("chkID") != -1 && inputs[i].checked) {
+                return confirm('确实要删除选中的信息?');
+            }
+        }
+        alert('请选择要删除的信息!');
+        return false;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

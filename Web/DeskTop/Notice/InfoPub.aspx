@@ -11,6 +11,17 @@
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
     <script language="javascript" type="text/javascript">
+         function Check() {
+            if (document.getElementById('hdnReceiverSid').value == '') {
+                alert('请选择接收人!');
+                return false;
+            }
+            if (document.getElementById('txTitle').value == '') {
+                alert('请填写通知标题!');
+                return false;
+            }
+            return true;
+        }
          function onOk() {
             var sUserSid="";
             var sUser="";

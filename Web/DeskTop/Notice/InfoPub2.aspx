@@ -9,6 +9,15 @@
 <head runat="server">
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+        function Check() {
+            if (document.getElementById('txTitle').value == '') {
+                alert('请填写通知标题!');
+                return false;
+            }
+            return true;
+        }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -7,6 +7,7 @@
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
     <script type="text/javascript" src="../../Js/calendar.js"></script>
+    <script type="text/javascript" src="../../js/cal_pop.js"></script>
     <script type="text/javascript">
     function checkallorno(chk) {
         var inputs = document.getElementsByTagName("input");

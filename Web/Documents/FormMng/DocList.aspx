@@ -6,6 +6,19 @@
 <head runat="server">
     <title>公文管理</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
+    <script type="text/javascript">
+    function deleteit(form) {
+        var inputs = form.getElementsByTagName("input");
+        for (var i = 0; i < inputs.length; i++) {
+            if (inputs[i].type == "checkbox" && inputs[i].id.indexOf("chkID") != -1 && inputs[i].checked) {
+                return confirm('确实要删除选中的信息?');
+            }
+        }
+        alert('请选择要删除的信息!');
+        return false;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
@@ -24,7 +37,7 @@
     </tr>
     <tr>
     <td align="left">
-        申请日期：<input id="txBirthday" name="txBirthday" class="TxCss" type="text" value="<%=Server.HtmlEncode(sDate) %>" style="width:120px" />
+        申请日期：<input id="txBirthday" name="txBirthday" class="TxCss" type="text" value="<%=Server.HtmlEncode(sDate) %>" onfocus="setday(this)" readonly style="width:120px;height:16px" />
         &nbsp;主题：<asp:TextBox ID="txTitle" runat="server" CssClass="TxCss" Width="200px"></asp:TextBox>
         &nbsp;<asp:Button ID="bnQuery" runat="server" CssClass="BnCss" Text="查 询" OnClick="bnQuery_Click" />
         &nbsp;共<%=RecordCount %>条记录

@@ -6,6 +6,23 @@
 <head runat="server">
     <title>流程步骤</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+    function Check()
+    {
+        if (document.getElementById("dlAction").value.length==0)
+        {
+            alert ("请选择步骤名称！");
+            return false;
+        }
+        if (!/^[0-9]+$/.test(document.getElementById("txNum").value))
+        {
+            alert ("序号请填写数字！");
+            document.getElementById("txNum").focus();
+            return false;
+        }
+        return true;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

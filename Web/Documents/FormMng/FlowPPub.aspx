@@ -6,6 +6,28 @@
 <head id="Head1" runat="server">
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript">
+    function Check()
+    {
+        if (document.getElementById("txName").value.length==0)
+        {
+            alert ("请填写流程名称！");
+            document.getElementById("txName").focus();
+            return false;
+        }
+        if (document.getElementById("dlType").value.length==0)
+        {
+            alert ("请选择流程类型！");
+            return false;
+        }
+        if (document.getElementById("dlForm").value.length==0)
+        {
+            alert ("请选择表单模板！");
+            return false;
+        }
+        return true;
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -15,6 +15,17 @@
         document.getElementById("hdnAnswerSid").value = c.sid;
         document.getElementById("txAnswer").value = c.name;
     }
+    function Check() {
+        if (document.getElementById("txName").value == "") {
+            alert("请填写目录名称!");
+            return false;
+        }
+        if (document.getElementById("dlType").value == "") {
+            alert("请选择类型!");
+            return false;
+        }
+        return true;
+    }
     </script>
 </head>
 <body>
