@@ -99,6 +99,20 @@ public class BookTests
     }
 
     [Fact]
+    public void ABookLentThroughThePickerListsItsBorrower()
+    {
+        var admin = Site.SignIn();
+        var (typeSid, bookSid) = AddBook(admin, Unique("选人类"), Unique("故事"));
+        var note = Unique("选人借");
+        OpenLending(admin, typeSid);
+        admin.Pick("SelEmployee1", "2", "onOk1()");
+        Assert.Equal(true, admin.Run("Check()").Result);
+        admin.Post(new() { ["__EVENTTARGET"] = "", ["dlBook"] = bookSid, ["txFDate"] = "2026-12-02", ["txContent"] = note }, "bnSave");
+        admin.Get("Book/Info/BookOpeList.aspx");
+        Assert.Matches("测试员(?:(?!</tr>).)*" + note, admin.Html.Replace("\n", " "));
+    }
+
+    [Fact]
     public void LendingToTwoBorrowersIsRefused()
     {
         var admin = Site.SignIn();

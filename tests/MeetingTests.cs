@@ -66,6 +66,25 @@ public class MeetingTests
     }
 
     [Fact]
+    public void AMeetingChosenInThePickersReachesTheAttendeeWhoWritesItsMinutes()
+    {
+        var admin = Site.SignIn();
+        var title = Unique("选人会议");
+        var room = AddRoom(admin, Unique("会议室"));
+        admin.Pick("SelEmployee1", "1", "onOk('SelEmployee1','Answer')");
+        admin.Pick("SelEmployee3", "2", "onOk('SelEmployee3','Execute')");
+        admin.Post(new() { ["txName"] = title, ["dlRoom"] = room, ["txFDate"] = "2026-12-22 09:00", ["txTDate"] = "2026-12-22 10:00" }, "bnSave");
+        Assert.Contains("window.location='MeetingListD.aspx'", admin.Html);
+        var user = Site.SignIn("test", "test");
+        user.Get("Meeting/MeetingListJ.aspx");
+        var sid = Regex.Match(user.Html, Regex.Escape(title) + ".*?MeetingSummary.aspx\\?Sid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        Assert.NotEqual("", sid);
+        user.Get("Meeting/MeetingSummary.aspx?Sid=" + sid);
+        user.Post(new() { ["txContent"] = title + "纪要" }, "bnSave");
+        Assert.Contains("纪要保存成功", user.Html);
+    }
+
+    [Fact]
     public void MinutesAreSavedAndRead()
     {
         var admin = Site.SignIn();

@@ -81,6 +81,10 @@ public class Site
     public string Post(Dictionary<string, string> values, string button = null, string path = null)
     {
         var fields = FormFields(Html);
+        foreach (var (k, v) in scripted)
+        {
+            fields[Match(fields, k)] = v;
+        }
         foreach (var (k, v) in values)
         {
             fields[Match(fields, k)] = v;
@@ -119,10 +123,60 @@ public class Site
 
     public string Cookie(string name) => Cookies.GetValueOrDefault(name);
 
+    /// <summary>The form values the page's scripts set (Run), posted with the page's next form until another page comes.</summary>
+    private readonly Dictionary<string, string> scripted = new();
+
+    /// <summary>
+    /// Runs a call of the current page's own scripts as a browser would (the picker's OK, Check()), in a JavaScript
+    /// interpreter whose document holds the page's fields and lists by id; keeps the values it sets for the next Post.
+    /// Returns what the call answered, the page's location and the alerts shown.
+    /// </summary>
+    public (object Result, string Location, List<string> Alerts) Run(string call)
+    {
+        var elements = new Dictionary<string, Dictionary<string, object>>();
+        foreach (Match m in Regex.Matches(Html, "<(input)\\b([^>]*)>|<(textarea|select)\\b([^>]*)>(.*?)</\\3>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+        {
+            var tag = m.Groups[2].Value + m.Groups[4].Value;
+            var id = Attr(tag, "id");
+            if (id == null) continue;
+            var options = Regex.Matches(m.Groups[5].Value, "<option([^>]*)>([^<]*)", RegexOptions.IgnoreCase)
+                .Select(o => new { value = Attr(o.Groups[1].Value, "value"), text = WebUtility.HtmlDecode(o.Groups[2].Value), selected = o.Groups[1].Value.Contains("selected") }).ToList();
+            var value = m.Groups[1].Success ? Attr(tag, "value") ?? ""
+                : m.Groups[3].Value.ToLowerInvariant() == "textarea" ? WebUtility.HtmlDecode(m.Groups[5].Value)
+                : (options.FirstOrDefault(o => o.selected) ?? options.FirstOrDefault())?.value ?? "";
+            var name = Attr(tag, "name") ?? id;
+            elements[id] = new() { ["name"] = name, ["value"] = scripted.GetValueOrDefault(name, value), ["options"] = options };
+        }
+        var js = new Jint.Engine();
+        js.Execute("var elements = " + System.Text.Json.JsonSerializer.Serialize(elements) + ", alerts = [];"
+            + "function alert(s) { alerts.push(String(s)); }"
+            + "var window = this, location = { href: '' }, document = { getElementById: function (id) { var e = elements[id];"
+            + " if (e) e.focus = function () {}; return e || null; } }; document.all = document.getElementById;");
+        foreach (Match m in Regex.Matches(Html, "<script(?![^>]*\\bsrc=)[^>]*>(.*?)</script>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+        {
+            try { js.Execute(m.Groups[1].Value); } catch (Jint.Runtime.JavaScriptException) { } // WebForms' own scripts need a real document
+        }
+        var result = js.Evaluate(call).ToObject();
+        foreach (var (id, e) in elements)
+        {
+            var now = js.Evaluate("String(elements['" + id + "'].value)").ToString();
+            if (now != (string)e["value"]) scripted[(string)e["name"]] = now;
+        }
+        return (result, js.Evaluate("location.href").ToString(), System.Text.Json.JsonSerializer.Deserialize<List<string>>(js.Evaluate("JSON.stringify(alerts)").ToString()));
+    }
+
+    /// <summary>Works a staff picker as a user does: moves the person into its chosen list (the picker's ImageButton1 postback), then clicks its OK, which runs okScript.</summary>
+    public (object Result, string Location, List<string> Alerts) Pick(string picker, string sid, string okScript)
+    {
+        Post(new() { [picker + "$lbEmployee"] = sid, [picker + "$ImageButton1.x"] = "5", [picker + "$ImageButton1.y"] = "5" });
+        return Run(okScript);
+    }
+
     private string Read(HttpResponseMessage r, Uri url)
     {
         Status = r.StatusCode;
         Url = url;
+        scripted.Clear();
         Html = r.Content.ReadAsStringAsync().Result;
         return Html;
     }

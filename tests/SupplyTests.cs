@@ -86,6 +86,19 @@ public class SupplyTests
         Assert.Contains(" 15 ", Stock(admin, typeSid, thing));
     }
 
+    [Fact]
+    public void AnIssueListsTheHandlerChosenInThePicker()
+    {
+        var admin = Site.SignIn();
+        var thing = Unique("胶水");
+        var (_, thingSid) = AddThing(admin, thing);
+        admin.Pick("SelEmployee1", "2", "onOk1()");
+        admin.Post(new() { ["__EVENTTARGET"] = "", ["dlType"] = "2", ["txNum"] = "1", ["dlThing"] = thingSid }, "bnSave");
+        Assert.Contains("操作成功", admin.Html);
+        admin.Get("OfficeThing/OpeThing/OpeList.aspx");
+        Assert.Contains("领用 测试员 " + thing, Row(admin, thing));
+    }
+
     private static string AddCar(Site admin, string car)
     {
         admin.Get("Car/Info/CarPub.aspx");
@@ -140,6 +153,42 @@ public class SupplyTests
         admin.Get("Car/Info/ApplyView.aspx?Sid=" + sid);
         Assert.Contains(aim, admin.Html);
         Assert.Contains("已审", admin.Html);
+    }
+
+    [Fact]
+    public void AnApplicationNeedsTheUserAndApproverChosenInThePickers()
+    {
+        var admin = Site.SignIn();
+        var aim = Unique("选人用车");
+        var carSid = AddCar(admin, Unique("吉普"));
+        admin.Pick("SelEmployee2", "1", "onOk('SelEmployee2','Check')");
+        var check = admin.Run("Check()");
+        Assert.Equal(false, check.Result);
+        Assert.Equal(["请选择用车人！"], check.Alerts);
+        admin.Pick("SelEmployee1", "2", "onOk('SelEmployee1','Answer')");
+        Assert.Equal(true, admin.Run("Check()").Result);
+        admin.Post(new() { ["dlCar"] = carSid, ["txAim"] = aim, ["txFDate"] = "2026-12-22", ["txTDate"] = "2026-12-23" }, "bnSave");
+        Assert.Contains("保存成功", admin.Html);
+        admin.Get("Car/Info/ApplyApprove.aspx");
+        var sid = Regex.Match(admin.Html, Regex.Escape(aim) + ".*?ApplyView.aspx\\?Sid=(\\d+)", RegexOptions.Singleline).Groups[1].Value;
+        admin.Get("Car/Info/ApplyApprove.aspx?Sid=" + sid);
+        Assert.Contains("审批成功", admin.Html);
+        admin.Get("Car/Info/ApplyList.aspx");
+        Assert.Contains("已审", Row(admin, aim));
+    }
+
+    [Fact]
+    public void MaintenanceListsTheHandlerChosenInThePicker()
+    {
+        var admin = Site.SignIn();
+        var car = Unique("卡车");
+        var carSid = AddCar(admin, car);
+        admin.Get("Car/Info/Maintain.aspx");
+        admin.Pick("SelEmployee1", "2", "onOk1()");
+        admin.Post(new() { ["dlCar"] = carSid, ["dlType"] = "2", ["txMainCost"] = "88", ["txFDate"] = "2026-12-05", ["txTDate"] = "2026-12-06" }, "bnSave");
+        Assert.Contains("操作成功", admin.Html);
+        admin.Get("Car/Info/MaintainList.aspx");
+        Assert.Contains("维修 测试员", Row(admin, car));
     }
 
     [Fact]

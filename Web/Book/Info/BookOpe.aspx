@@ -20,17 +20,10 @@
         return true;
     }
     function onOk1() {
-        var user="";
-        var userSid="";
-        if (document.getElementById("SelEmployee1_hdnSid").value.length>0){
-            var useridAry=document.getElementById("SelEmployee1_hdnSid").value.split(",");
-            var usernameAry=document.getElementById("SelEmployee1_hdnName").value.split(",");
-            for (var i=0;i<useridAry.length;i++){
-                user+=usernameAry[i]+";";
-                userSid+=useridAry[i]+";";
-            }
-            document.getElementById("txAnswer").value = user;
-            document.getElementById("hdnAnswerSid").value = userSid;
+        var c = SelEmployeeChosen("SelEmployee1");
+        if (c.sid.length>0){
+            document.getElementById("txAnswer").value = c.name;
+            document.getElementById("hdnAnswerSid").value = c.sid;
         }
     }
     </script>

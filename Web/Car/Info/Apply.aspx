@@ -17,21 +17,19 @@
             alert ("请选择审批人！");
             return false;
         }
+        if (document.getElementById("hdnAnswerSid").value.length==0)
+        {
+            alert ("请选择用车人！");
+            return false;
+        }
         return true;
     }
     function onOk(sel, box) {
-        var user="";
-        var userSid="";
-        if (document.getElementById(sel+"_hdnSid").value.length>0){
-            var useridAry=document.getElementById(sel+"_hdnSid").value.split(",");
-            var usernameAry=document.getElementById(sel+"_hdnName").value.split(",");
-            for (var i=0;i<useridAry.length;i++){
-                user+=usernameAry[i]+";";
-                userSid+=useridAry[i]+";";
-            }
-            document.getElementById("tx"+box).value = user;
-            document.getElementById("hdn"+box).value = user;
-            document.getElementById("hdn"+box+"Sid").value = userSid;
+        var c = SelEmployeeChosen(sel);
+        if (c.sid.length>0){
+            document.getElementById("tx"+box).value = c.name;
+            document.getElementById("hdn"+box).value = c.name;
+            document.getElementById("hdn"+box+"Sid").value = c.sid;
         }
     }
     </script>

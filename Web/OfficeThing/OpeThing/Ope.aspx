@@ -21,11 +21,10 @@
         return true;
     }
     function onOk1() {
-        var user="";
-        var userSid="";
-        if (document.getElementById("SelEmployee1_hdnSid").value.length>0){
-            user=document.getElementById("SelEmployee1_hdnName").value.split(",").join(";");
-            userSid=document.getElementById("SelEmployee1_hdnSid").value.split(",").join(";");
+        var c = SelEmployeeChosen("SelEmployee1");
+        var user=c.name.replace(/;$/, "");
+        var userSid=c.sid.replace(/;$/, "");
+        if (userSid.length>0){
             document.getElementById("txAnswer").value = user;
             document.getElementById("hdnAnswer").value = user;
             document.getElementById("hdnAnswerSid").value = userSid;
