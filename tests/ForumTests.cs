@@ -43,8 +43,9 @@ public class ForumTests
         var board = NewName("版块");
         var boardSid = NewBoard(admin, cat, board);
         Assert.NotEqual("", boardSid);
-        // onOk() of the staff picker sends the chosen Sids as UserSid=2;
-        admin.Get("Communion/Bbs/BoardMng.aspx?BoardSid=" + boardSid + "&UserSid=2;");
+        // 设定版主 (BoardList's link) opens BoardMng; the staff picker's onOk() reloads it with the chosen Sids as UserSid=2;
+        admin.Get("Communion/Bbs/BoardMng.aspx?BoardSid=" + boardSid);
+        admin.Get("Communion/Bbs/" + admin.Pick("SelEmployee1", "2", "onOk()").Location);
         Assert.Contains("<option value=\"2\">测试员</option>", Regex.Match(admin.Html, "<select[^>]*name=\"lbMaster\".*?</select>", RegexOptions.Singleline).Value);
         admin.Get("Communion/Bbs/Index.aspx");
         Assert.Matches(cat + "(.|\\n)*ListView.aspx\\?BoardSid=" + boardSid + ">" + board + "(.|\\n)*版主:\\s*测试员", admin.Html);

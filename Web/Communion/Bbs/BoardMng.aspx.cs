@@ -16,18 +16,18 @@ public partial class Communion_Bbs_BoardMng : ParentPage
             BoardSid = Request["BoardSid"].ToString();
             if (!Page.IsPostBack)
             {
-                if (Request["UserSid"] != null)
+                if (Request.QueryString["UserSid"] != null)
                 {
                     string[] UserSids;
-                    string tmpUserSid = Request["UserSid"].ToString();
+                    string tmpUserSid = Request.QueryString["UserSid"].ToString();
                     if (tmpUserSid.Length > 0)
                     {
                         tmpUserSid = tmpUserSid.Substring(0, tmpUserSid.Length - 1);
-                    }
-                    UserSids = tmpUserSid.Split(';');
-                    foreach (string strU in UserSids)
-                    {
-                        AddMaster(Convert.ToInt32(BoardSid), Convert.ToInt32(strU));
+                        UserSids = tmpUserSid.Split(';');
+                        foreach (string strU in UserSids)
+                        {
+                            AddMaster(Convert.ToInt32(BoardSid), Convert.ToInt32(strU));
+                        }
                     }
                 }
                 BindMaster(BoardSid);
