@@ -81,6 +81,9 @@ public class ChatTests
         Assert.DoesNotContain("测试员", List(admin.Html));
         admin.Get("Communion/NetMeeting/SelPerson.aspx?BoardSid=" + Room);
         Assert.Contains("<option value=\"2\">测试员</option>", List(admin.Html));
+        // 确定 with nobody chosen reloads the page with no Sids (sUserSid=).
+        admin.Get("Communion/NetMeeting/" + admin.Run("onOk()").Location);
+        Assert.Contains("<option value=\"2\">测试员</option>", List(admin.Html));
     }
 
     [Fact]

@@ -92,6 +92,26 @@ public class NetDiskTests
         Assert.DoesNotContain(folder, user.Html);
     }
 
+    [Fact]
+    public void RenamingAFolderAfterViewingAnotherKeepsItsUsers()
+    {
+        var admin = Site.SignIn();
+        var user = Site.SignIn("test", "test");
+        var a = Unique("甲目录");
+        var b = Unique("乙目录");
+        NewFolder(admin, "1", a, user.Cookie("UserSid") + ";");
+        NewFolder(admin, "1", b, admin.Cookie("UserSid") + ";");
+        admin.Get("NetDisk/Directory/DirectoryPub.aspx");
+        Select(admin, b);
+        Select(admin, a);
+        admin.Post(new() { ["txName"] = a + "改" }, "bnSave");
+        Assert.Contains("保存成功", admin.Html);
+        user.Get("NetDisk/File/FileList.aspx?TypeSid=1");
+        Assert.Contains(a + "改", user.Html);
+        admin.Get("NetDisk/File/FileList.aspx?TypeSid=1");
+        Assert.DoesNotContain(a, admin.Html);
+    }
+
     /// <summary>A type name is taken once; uploading needs a folder; a folder with subfolders stays.</summary>
     [Fact]
     public void MistakesAreRefused()

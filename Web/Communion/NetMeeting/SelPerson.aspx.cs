@@ -30,11 +30,11 @@ public partial class Communion_NetMeeting_SelPerson :ParentPage
                     if (UserSid.Length > 0)
                     {
                         UserSid = UserSid.Substring(0, UserSid.Length - 1);
-                    }
-                    string[] UserSids = UserSid.Split(';');
-                    foreach (string ssid in UserSids)
-                    {
-                        this.AddMember(Convert.ToInt32(this.BoardSid), Convert.ToInt32(ssid));
+                        string[] UserSids = UserSid.Split(';');
+                        foreach (string ssid in UserSids)
+                        {
+                            this.AddMember(Convert.ToInt32(this.BoardSid), Convert.ToInt32(ssid));
+                        }
                     }
                 }
                 BindMaster(this.BoardSid);

@@ -257,6 +257,7 @@ public class NetDisk_Directory_DirectoryPub : ParentPage, System.Web.SessionStat
         ((CommonBaseBusiness)popedomBll).Close();
         popedomBll.Dispose();
 
+        answerSidField.Value = "";
         for (int i = 0; i < popedoms.Rows.Count; i++) {
             AnswerName = AnswerName + base.GetEmployeeName(0, Convert.ToInt32(popedoms.Rows[i]["UserSid"]), 2) + ";";
             answerSidField.Value = answerSidField.Value + popedoms.Rows[i]["UserSid"].ToString() + ";";
