@@ -9,7 +9,18 @@
     <title>无标题页</title>
     <link href="../../Css/css.css" rel="stylesheet" type="text/css"/>
     <link href="../../Css/StyleSheet.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../../Js/calendar.js"></script>
     <script type="text/javascript" language=javascript>
+    function TextBoxRightStr(id)
+    {
+        if (isNaN(document.all(id).value))
+        {
+            alert ("请填写正确的数字！");
+            document.all(id).focus();
+            return false;
+        }
+        return true;
+    }
     function Check()
     {
         if (document.all("dlCar").value=="0")
