@@ -142,7 +142,6 @@ insert into SysModule (ModuleCode, Name, Url) values
   ('001004005', '考勤查询', ''),
   ('001004005001', '我的考勤', 'DeskTop/Attendance/AttendList.aspx'),
   ('001004006', '按时段登记', 'DeskTop/Attendance/AttendPub.aspx'),
-  ('001004007', '考勤首页', 'DeskTop/Attendance/Default.aspx'),
   ('001005', '消息', ''),
   ('001005001', '内部短信', ''),
   ('001005001001', '发送短信', 'DeskTop/Msg/MsgPub.aspx'),

@@ -47,6 +47,36 @@ public class AttendanceTests
         Assert.Contains(memo, site.Html);
     }
 
+    /// <summary>Signs in for the day's first period on AttendPubN, with the memo.</summary>
+    private static void SignFirstPeriod(Site site, string memo)
+    {
+        site.Get("DeskTop/Attendance/AttendPubN.aspx");
+        var link = Regex.Match(site.Html, "href='(AttendPubN\\.aspx\\?sid=1&type=1&time=[^']*)'>登记").Groups[1].Value;
+        Assert.NotEqual("", link);
+        site.Get("DeskTop/Attendance/" + link);
+        site.Post(new() { ["txMemo"] = memo }, "bnSave");
+        Assert.Contains("操作成功!", site.Html);
+    }
+
+    [Fact]
+    public void EachUserSignsInOnTheirOwnDay()
+    {
+        var admin = Site.SignIn();
+        var test = Site.SignIn("test", "test");
+        ClearToday(admin, 0);
+        var mine = Unique("管理员备注");
+        var theirs = Unique("测试员备注");
+        SignFirstPeriod(admin, mine);
+        // test's day is still empty after admin's sign-in: its first period is offered.
+        SignFirstPeriod(test, theirs);
+        admin.Get("DeskTop/Attendance/AttendPubN.aspx");
+        Assert.Contains(mine, admin.Html);
+        Assert.DoesNotContain(theirs, admin.Html);
+        test.Get("DeskTop/Attendance/AttendPubN.aspx");
+        Assert.Contains(theirs, test.Html);
+        Assert.DoesNotContain(mine, test.Html);
+    }
+
     [Fact]
     public void LeaveGoingOutAndTripRequestsAreRecorded()
     {

@@ -39,8 +39,8 @@ public partial class DeskTop_Attendance_AttendPub : ParentPage
     public void AppendAttend(int year, int month, int day)
     {
         string strSql = "";
-        strSql = "select * from WorkAttend where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + "";
-        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql).Tables[0];
+        strSql = "select * from WorkAttend where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + " and UserSid=@UserSid";
+        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new System.Data.SqlClient.SqlParameter("@UserSid", m_UserSid)).Tables[0];
         if (dt.Rows.Count <= 0)
         {
             WorkattendBLL Atd = new WorkattendBLL(Page);
@@ -69,8 +69,8 @@ public partial class DeskTop_Attendance_AttendPub : ParentPage
     public void BindAttend(int year,int month,int day)
     {
         string strSql = "";
-        strSql = "select s.Type,Typename=\r\ncase s.Type\r\nwhen 1 then '上班登记'\r\nwhen 2 then '下班登记'\r\nend ,\r\ns.SetTime,a.Sid Sid,a.AttendTime,a.AttendStatus,a.AttendMemo from WorkSet s left join WorkAttend a on s.Sid=a.SetSid \r\nwhere year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + "";
-        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql).Tables[0];
+        strSql = "select s.Type,Typename=\r\ncase s.Type\r\nwhen 1 then '上班登记'\r\nwhen 2 then '下班登记'\r\nend ,\r\ns.SetTime,a.Sid Sid,a.AttendTime,a.AttendStatus,a.AttendMemo from WorkSet s left join WorkAttend a on s.Sid=a.SetSid \r\nwhere year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + " and a.UserSid=@UserSid";
+        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new System.Data.SqlClient.SqlParameter("@UserSid", m_UserSid)).Tables[0];
         GridView1.DataSource = dt;
         GridView1.DataBind();
     }

@@ -49,8 +49,8 @@ public partial class DeskTop_Attendance_AttendPubN : ParentPage
     public void AppendAttend(int year, int month, int day)
     {
         string strSql = "";
-        strSql = "select * from WorkAttendN where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day;
-        DataTable dt = SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql).Tables[0];
+        strSql = "select * from WorkAttendN where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + " and UserSid=@UserSid";
+        DataTable dt = SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new SqlParameter("@UserSid", m_UserSid)).Tables[0];
         //如果不存在，新增一行
         if (dt.Rows.Count <= 0)
         {
@@ -95,8 +95,8 @@ public partial class DeskTop_Attendance_AttendPubN : ParentPage
             int month = DateTime.Now.Month;
             int day = DateTime.Now.Day;
             string strSql = "";
-            strSql = "select * from WorkAttendN where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day;
-            DataTable dt = SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql).Tables[0];
+            strSql = "select * from WorkAttendN where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + " and UserSid=@UserSid";
+            DataTable dt = SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new SqlParameter("@UserSid", m_UserSid)).Tables[0];
             if (dt.Rows.Count > 0)
             {
                 e.Row.Cells[4].Text = dt.Rows[0]["AttendTime" + (e.Row.RowIndex + 1).ToString()].ToString();
@@ -196,8 +196,8 @@ public partial class DeskTop_Attendance_AttendPubN : ParentPage
                 return;
             }
             strSql = "update WorkAttendN set AttendTime"+sidNumber+"='"+System.DateTime.Now.ToShortTimeString()
-                +"',AttendMemo"+sidNumber+"=@Memo,AttendStatus"+sidNumber+"=" + status + " where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day;
-            int line = SqlHelper.ExecuteNonQuery(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new SqlParameter("@Memo", txMemo.Text));
+                +"',AttendMemo"+sidNumber+"=@Memo,AttendStatus"+sidNumber+"=" + status + " where year(WorkDate)=" + year + " and month(WorkDate)=" + month + " and day(WorkDate)=" + day + " and UserSid=@UserSid";
+            int line = SqlHelper.ExecuteNonQuery(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, new SqlParameter("@Memo", txMemo.Text), new SqlParameter("@UserSid", m_UserSid));
             if (line.Equals(1))
             {
                 Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('操作成功!');</script>");
