@@ -82,6 +82,24 @@ public class NewsTests
     }
 
     [Fact]
+    public void TheCalendarCountsOnlyTheUsersOwnSchedules()
+    {
+        var admin = Site.SignIn();
+        var test = Site.SignIn("test", "test");
+        foreach (var site in new[] { admin, test })
+        {
+            site.Get("DeskTop/DayOrder/ArrangePub.aspx");
+            site.Post(new() { ["dlHour1"] = "9", ["dlMinute1"] = "0", ["dlHour2"] = "10", ["dlMinute2"] = "0", ["txName"] = Unique("日程") }, "bnSave");
+        }
+        var day = DateTime.Now;
+        var list = $"ArrangeList2.aspx?year={day.Year}&month={day.Month}&day={day.Day}";
+        test.Get("DeskTop/DayOrder/ArrangeList.aspx");
+        var count = Regex.Match(test.Html, Regex.Escape(list) + "' class=\"link2\">(\\d+)条日程").Groups[1].Value;
+        test.Get("DeskTop/DayOrder/" + list);
+        Assert.Contains("共" + count + "条记录", test.Html);
+    }
+
+    [Fact]
     public void AWorkLogIsWrittenListedViewedAndEdited()
     {
         var site = Site.SignIn();

@@ -63,8 +63,8 @@ public partial class DeskTop_DayOrder_ArrangeList : ParentPage
         strSQL = "";
         // Year, month and day come from a DateTime, so they are plain unpadded integers, for
         // example 2024, 3 and 5. This query runs once for each in-month day the calendar renders.
-        strSQL = "select * from DayOrder where year(OrderDay)=" + strYear + " and month(OrderDay)=" + strMonth + " and day(OrderDay)=" + strDay;
-        DT = DallaVan.BLL.SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSQL).Tables[0];
+        strSQL = "select * from DayOrder where year(OrderDay)=" + strYear + " and month(OrderDay)=" + strMonth + " and day(OrderDay)=" + strDay + " and UserSid=@UserSid";
+        DT = DallaVan.BLL.SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSQL, new System.Data.SqlClient.SqlParameter("@UserSid", m_UserSid)).Tables[0];
         // Days with no scheduled items get no link and keep only the calendar's own day number.
         if (DT.Rows.Count > 0)
         {
