@@ -42,6 +42,24 @@ public class StaffTests
     }
 
     [Fact]
+    public void ARenamedSubFolderStaysUnderItsParent()
+    {
+        var site = Site.SignIn();
+        var parent = Unique("目录");
+        var child = Unique("子目录");
+        site.Get("DeskTop/Files/DirectoryPub.aspx");
+        site.Post(new() { ["txName"] = parent }, "bnSave");
+        SelectNode(site, parent);
+        site.Post(new(), "bnNew");
+        site.Post(new() { ["txName"] = child }, "bnSave");
+        SelectNode(site, child);
+        site.Post(new() { ["txName"] = child + "改" }, "bnSave");
+        SelectNode(site, parent);
+        site.Post(new(), "bnDel");
+        Assert.Contains("请先删除该目录下的子目录!", site.Html);
+    }
+
+    [Fact]
     public void AContactAddedToAGroupIsListedAndViewed()
     {
         var site = Site.SignIn();
@@ -81,6 +99,8 @@ public class StaffTests
         site.Post(new() { ["dlDeprt"] = "1", ["bnChk"] = "on", ["dlStatus"] = "2" }, "bnQuery");
         Assert.Contains("测试员", site.Html);
         Assert.Contains("Stuff/Person/InfoView.aspx?Sid=1", site.Html);
+        site.Get("DeskTop/AddressList/" + Regex.Match(site.Html, "href=\"([^\"]*)\">测试员</a>").Groups[1].Value);
+        Assert.Contains("帐号：</td><td align=left>test<", site.Html);
         site.Get("Stuff/Person/InfoView.aspx?Sid=1");
         Assert.Contains("admin", site.Html);
         Assert.Contains("总经理", site.Html);

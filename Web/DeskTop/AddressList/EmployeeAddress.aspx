@@ -42,7 +42,7 @@
             <Columns>
                 <asp:TemplateField HeaderText="员工姓名">
                     <ItemTemplate>
-                                    <a href="InfoView.aspx?Sid=<%# Eval("Sid") %>"><%# Eval("Name") %></a>
+                                    <a href="../../Stuff/Person/InfoView.aspx?Sid=<%# Eval("Sid") %>"><%# Eval("Name") %></a>
                                 </ItemTemplate>
                     <ItemStyle Height="24px" />
                     <HeaderStyle Height="26px" />

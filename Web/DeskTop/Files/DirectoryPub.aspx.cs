@@ -62,6 +62,7 @@ public partial class DeskTop_Files_DirectoryPub : ParentPage
         else
         {
             model.Sid = Convert.ToInt32(txNodeSid.Text);
+            model.Dparent = perdirectoryBll.Get(model.Sid).Dparent;
             model.Name = txName.Text;
             model.Des = txDes.Text;
             model.Psid = Convert.ToInt32(m_UserSid);
