@@ -96,6 +96,20 @@ public class WorkflowTests
     }
 
     [Fact]
+    public void AfterAStepIsDeletedTheFlowsOtherStepsAreListed()
+    {
+        var s = Site.SignIn();
+        var (_, flow, action) = NewFlow(s, "0", "测试员");
+        s.Get(F + "FlStepList.aspx?FlowSid=" + flow);
+        s.Post(new(), "bnNew");
+        s.Post(new() { ["dlAction"] = Option(s.Html, action), ["dlJoin"] = "0" }, "bnSave");
+        s.Get(F + "FlStepList.aspx?FlowSid=" + flow);
+        s.Get(F + Regex.Match(s.Html, "href=\"(FlStepList\\.aspx\\?Sid=[^\"]*)\"").Groups[1].Value);
+        Assert.Contains("删除成功!", s.Html);
+        Assert.Contains(action, s.Html);
+    }
+
+    [Fact]
     public void ADocumentStartsAsADraftOfItsFlow()
     {
         var s = Site.SignIn();

@@ -52,7 +52,7 @@
                 </asp:TemplateField>
                 <asp:TemplateField HeaderText="删除">
                     <ItemTemplate>
-                    <a href="FlStepList.aspx?Sid=<%# Eval("Sid") %>" onclick="return confirm('确定要删除?');">删除</a>
+                    <a href="FlStepList.aspx?Sid=<%# Eval("Sid") %>&FlowSid=<%# Eval("FlowSid") %>" onclick="return confirm('确定要删除?');">删除</a>
                 </ItemTemplate>
                     <ItemStyle HorizontalAlign="Center" />
                 </asp:TemplateField>
