@@ -133,7 +133,7 @@ public class ChatTests
         admin.Get("Communion/NetMeeting/ChatRoom.aspx");
         var old = NewName("旧");
         Call(admin, "Communion/NetMeeting/ChatRoom.aspx", "SendMsg", "大家", old, "", "", "12px", "000000", Room);
-        Assert.Contains(old, Call(admin, "Communion/NetMeeting/ChatRoom.aspx", "GetNewMsgString", Room));
+        Assert.Matches("admin&nbsp;.*对大家.*" + old, Call(admin, "Communion/NetMeeting/ChatRoom.aspx", "GetNewMsgString", Room));
         // The master ends the meeting: the room closes and says so; reopen it for the others.
         admin.Get("Communion/NetMeeting/Chat.aspx?BoardSid=" + Room);
         Call(admin, admin.Url.PathAndQuery, "NetOver", Room);

@@ -87,7 +87,7 @@ using Ajax;
         {
             get
             {
-                return "UserNameA";
+                return Context.Request.Cookies["UserNameA"].Value;
             }
         }
 
@@ -97,7 +97,7 @@ using Ajax;
         {
             string ret="";
             DallaVan.BLL.NetchatBLL chat = new DallaVan.BLL.NetchatBLL(Page);
-            chat.QueryFromUser("UserNameA");
+            chat.QueryFromUser(UserName);
             chat.QueryBoardSid(BoardSid);
             // Sorting by Sid descending makes row 0 the board's newest message, which is the only
             // row read below.
@@ -177,7 +177,7 @@ using Ajax;
         {
             DallaVan.BLL.NetchatBLL chat=new DallaVan.BLL.NetchatBLL(Page);
             DallaVan.Model.Netchat model =new DallaVan.Model.Netchat();
-            model.FromUser="UserNameA";
+            model.FromUser=UserName;
             model.ToUser=ToUser;
             model.Content=Content;
             model.Act=Act;
