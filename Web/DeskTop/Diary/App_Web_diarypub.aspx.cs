@@ -68,12 +68,12 @@ namespace ASP {
             // focuses the empty field and returns false when the title or content value is an
             // empty string. Otherwise it returns true and the form submits.
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\">\r\n        function Check()"));
-            @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("{\r\n            if(document.getElementById(\'ctl00_ContentPlaceHolder1_txTitle\").value==\"\")\r\n  " +
+            @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("{\r\n            if(document.getElementById(\'txTitle\').value==\"\")\r\n  " +
                         "          {\r\n                alert(\"请输入标题\");\r\n                document.getElementById(" +
-                        "\'ctl00_ContentPlaceHolder1_txTitle\").focus();\r\n                return false;\r\n   "+
-                        "         }\r\n            if(document.getElementById(\'ctl00_ContentPlaceHolder1_txCo" +
+                        "\'txTitle\').focus();\r\n                return false;\r\n   "+
+                        "         }\r\n            if(document.getElementById(\'txCo" +
                         "ntent\').value==\"\")\r\n            {\r\n                alert(\"请输入日报内容\");\r\n    " +
-                        "            document.getElementById(\'ctl00_ContentPlaceHolder1_txContent\').focus()" +
+                        "            document.getElementById(\'txContent\').focus()" +
                         ";\r\n                return false;\r\n            }\r\n            \r\n            return t" +
                         "rue; \r\n            \r\n        }\r\n    </script>\r\n    "));
             return @__ctrl;
