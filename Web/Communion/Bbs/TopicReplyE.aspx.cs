@@ -26,7 +26,7 @@ public partial class Communion_Bbs_TopicReplyE : ParentPage
                 BbsreplyBLL ContentBLL = new BbsreplyBLL(Page);
                 Bbsreply ContentModel = ContentBLL.Get(Convert.ToInt32(ViewState["ReplySid"]));
                 txTitle.Text = ContentModel.Title;
-                txContent.Text = ContentModel.Content;
+                txContent.Text = StringUtils.ToTxt(ContentModel.Content);
                 ContentBLL.Close(); ContentBLL.Dispose();
             }
         }
