@@ -70,35 +70,18 @@ public class ForumTests
         admin.Post(new() { ["txTitle"] = "回复" + title, ["txContent"] = "回复内容" }, "bnSave");
         var replySid = Regex.Match(admin.Html, "TopicReplyE.aspx\\?ItemSid=" + sid + "&(?:amp;)?ReplySid=(\\d+)").Groups[1].Value;
         Assert.Contains("回复内容", admin.Html);
-        admin.Get("Communion/Bbs/TopicReplyE.aspx?ItemSid=" + sid + "&ReplySid=" + replySid);
-        admin.Post(new() { ["txContent"] = "改过的回复" }, "bnSave");
-        admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
-        Assert.Contains("改过的回复", admin.Html);
-        admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
-        Assert.Matches(title + "(.|\\n)*?<td>2</td><td>1</td>", admin.Html); // two views, one reply
-    }
-
-    [Fact]
-    public void J23_AReplyEditedTwiceUnchangedKeepsItsAmpersandAndLineBreak()
-    {
-        var admin = Site.SignIn();
-        var boardSid = NewBoard(admin, NewName("大类"), NewName("版块"));
-        admin.Get("Communion/Bbs/TopicAdd.aspx?BoardSid=" + boardSid);
-        admin.Post(new() { ["txTitle"] = NewName("主题"), ["txContent"] = "正文" }, "bnSave");
-        admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
-        var sid = Regex.Match(admin.Html, "TopicView.aspx\\?Sid=(\\d+)\">主题").Groups[1].Value;
-        admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
-        admin.Post(new() { ["txTitle"] = "回复", ["txContent"] = "第一行 a & b\r\n第二行" }, "bnSave");
-        var replySid = Regex.Match(admin.Html, "TopicReplyE.aspx\\?ItemSid=" + sid + "&(?:amp;)?ReplySid=(\\d+)").Groups[1].Value;
-        for (var n = 0; n < 2; n++)
+        // Edited, then saved twice unchanged: the reply keeps its "&" and line break, encoded once.
+        for (var n = 0; n < 3; n++)
         {
             admin.Get("Communion/Bbs/TopicReplyE.aspx?ItemSid=" + sid + "&ReplySid=" + replySid);
-            admin.Post(new(), "bnSave");
+            admin.Post(n == 0 ? new() { ["txContent"] = "改过的回复 a & b\r\n第二行" } : new(), "bnSave");
         }
         admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + sid);
-        Assert.Contains("第一行 a &amp; b<br>第二行", admin.Html);
+        Assert.Contains("改过的回复 a &amp; b<br>第二行", admin.Html);
         Assert.DoesNotContain("&amp;amp;", admin.Html);
         Assert.DoesNotContain("&lt;br&gt;", admin.Html);
+        admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
+        Assert.Matches(title + "(.|\\n)*?<td>2</td><td>1</td>", admin.Html); // two views, one reply
     }
 
     [Fact]
