@@ -20,7 +20,7 @@ public partial class Car_Info_ApplyApprove : ParentPage
             #region 审批用车
 
             int applySid;
-            if (Request["Sid"] != null && int.TryParse(Request["Sid"].ToString(), out applySid))
+            if (Request["Sid"] != null && int.TryParse(Request["Sid"].ToString(), out applySid) && IsOwnApply(applySid))
             {
                 string sql = "";
                 sql = "update CarApply set IsValid=1 where Sid=" + applySid.ToString();
@@ -34,6 +34,15 @@ public partial class Car_Info_ApplyApprove : ParentPage
 
             BindCat();
         }
+    }
+    private bool IsOwnApply(int applySid)
+    {
+        CarapplyBLL pair = new CarapplyBLL(this.Page);
+        pair.QueryApproveSid(Convert.ToInt32(m_UserSid));
+        DataTable table = pair.GetList();
+        pair.Close();
+        pair.Dispose();
+        return table.Select("Sid=" + applySid.ToString()).Length > 0;
     }
     #region 绑定
     public void BindCat()
