@@ -18,6 +18,12 @@ public partial class DeskTop_DayOrder_ArrangePub : ParentPage
                 DayorderBLL dayOrderBll = new DayorderBLL(Page);
 
                 Dayorder dayOrderModel = dayOrderBll.Get(sid);
+                dayOrderBll.Close();
+                dayOrderBll.Dispose();
+                if (dayOrderModel.UserSid != Convert.ToInt32(m_UserSid))
+                {
+                    return;
+                }
                 string orderTime = dayOrderModel.OrderTime;
 
                 int index = orderTime.IndexOf('-');
@@ -73,6 +79,12 @@ public partial class DeskTop_DayOrder_ArrangePub : ParentPage
         else
         {
             int sid = Convert.ToInt32(Request["Sid"]);
+            if (dayOrderBll.Get(sid).UserSid != Convert.ToInt32(m_UserSid))
+            {
+                dayOrderBll.Close();
+                dayOrderBll.Dispose();
+                return;
+            }
             dayorderModel.Sid = sid;
             dayorderModel.OrderTime = dlHour1.Value + ":" + dlMinute1.Value + "-" + dlHour2.Value + ":" + dlMinute2.Value;
             dayorderModel.Title = txName.Text;
