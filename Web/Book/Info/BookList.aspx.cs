@@ -59,6 +59,8 @@ public class Book_Info_BookList : ParentPage, System.Web.SessionState.IRequiresS
         dlType.DataTextField = "Name";
         dlType.DataValueField = "Sid";
         dlType.DataBind();
+        ((CommonBaseBusiness)typeBll).Close();
+        typeBll.Dispose();
     }
 
     public void BindThings(int TypeSid)
@@ -79,12 +81,13 @@ public class Book_Info_BookList : ParentPage, System.Web.SessionState.IRequiresS
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        BindThings(Convert.ToInt32(dlType.SelectedValue));
+        BindThings(ViewState["TypeSid"] == null ? -1 : (int)ViewState["TypeSid"]);
     }
 
     protected void bnQuery_Click(object sender, EventArgs e)
     {
-        BindThings(Convert.ToInt32(dlType.SelectedValue));
+        ViewState["TypeSid"] = Convert.ToInt32(dlType.SelectedValue);
+        BindThings((int)ViewState["TypeSid"]);
     }
 
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
