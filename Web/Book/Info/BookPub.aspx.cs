@@ -31,6 +31,8 @@ public partial class Book_Info_BookPub : ParentPage
     {
         BookBLL boob = new BookBLL(this.Page);
         Book bm = boob.Get(Sid);
+        boob.Close();
+        boob.Dispose();
 
         txName.Text = bm.Name;
         txCard.Text = bm.Card;
