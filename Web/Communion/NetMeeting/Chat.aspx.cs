@@ -143,7 +143,7 @@ public partial class Communion_NetMeeting_Chat : ParentPage
             string Act = dt.Rows[i]["Act"].ToString();
             if (Act.Trim() != "")
             {
-                Act = "【" + Act + "】";
+                Act = "【" + HttpUtility.HtmlEncode(Act) + "】";
             }
             string Face = dt.Rows[i]["Face"].ToString();
             string Font = dt.Rows[i]["Font"].ToString();
@@ -151,11 +151,11 @@ public partial class Communion_NetMeeting_Chat : ParentPage
             string PubTime = Convert.ToDateTime(dt.Rows[i]["PubTime"]).ToShortTimeString();
             if (FromUser != "")
             {
-                reset = reset + string.Format("<span class='chatmsg' style='COLOR: #{0};font-size:{1}'>{2}&nbsp;{3}&nbsp;对{4}&nbsp;{5}：{6}&nbsp;({7})</span><br>", Color, Font, FromUser, Act, ToUser, Face, Replace_GTLT(Content), PubTime);
+                reset = reset + string.Format("<span class='chatmsg' style='COLOR: #{0};font-size:{1}'>{2}&nbsp;{3}&nbsp;对{4}&nbsp;{5}：{6}&nbsp;({7})</span><br>", HttpUtility.HtmlEncode(Color), HttpUtility.HtmlEncode(Font), FromUser, Act, HttpUtility.HtmlEncode(ToUser), HttpUtility.HtmlEncode(Face), Replace_GTLT(Content), PubTime);
             }
             else
             {
-                reset = reset + string.Format("<span class='chatmsg' style='COLOR: #{0};font-size:{1}'>{2}</span><br>", Color, Font, Content);
+                reset = reset + string.Format("<span class='chatmsg' style='COLOR: #{0};font-size:{1}'>{2}</span><br>", HttpUtility.HtmlEncode(Color), HttpUtility.HtmlEncode(Font), Content);
             }
         }
         SetMsgPos(BoardSid, UserSid);
@@ -245,9 +245,12 @@ public partial class Communion_NetMeeting_Chat : ParentPage
         SqlHelper.ExecuteNonQuery(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "UpdateNetLogout", _Sql);
     }
 
-    [Ajax.AjaxMethod()]
+    [Ajax.AjaxMethod(Ajax.HttpSessionStateRequirement.ReadWrite)]
     public void NetOver(string BoardSid)
     {
+        m_UserSid = Session["UserSid"].ToString();
+        if (!IsMaster(Convert.ToInt32(BoardSid)))
+            return;
         SqlParameter[] _Sql = { new SqlParameter("@BoardSid", BoardSid) };
         SqlHelper.ExecuteNonQuery(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "UpdateNetOver", _Sql);
     }
@@ -258,6 +261,8 @@ public partial class Communion_NetMeeting_Chat : ParentPage
         NetboardBLL nbll = new NetboardBLL(this.Page);
         nbll.QuerySid(Convert.ToInt32(BoardSid));
         DataTable dt = nbll.GetList();
+        nbll.Close();
+        nbll.Dispose();
         if (dt.Rows.Count > 0)
             return dt.Rows[0]["IsOpen"].ToString();
         return "1";
