@@ -77,7 +77,7 @@ public partial class NetDisk_Directory_DirectoryPub : System.Web.UI.Page
         hdnAnswer.Value = "";
         hdnAnswerSid.Value = "";
 
-        TreeView1.SelectedNode.Text = "";
+        if (TreeView1.SelectedNode != null) TreeView1.SelectedNode.Selected = false;
     }
     protected void bnNew_Click(object sender, EventArgs e)
     {
@@ -126,7 +126,7 @@ public partial class NetDisk_Directory_DirectoryPub : System.Web.UI.Page
         if (txOpe.Text == "Add")
         {
             model.ND_CreateDate = DateTime.Now;
-            model.ND_SuperSid = (TreeView1.SelectedNode == null ? 0 : Convert.ToInt32(TreeView1.SelectedNode.Value));
+            model.ND_SuperSid = (TreeView1.SelectedNode == null || TreeView1.SelectedNode.Value == "<<按组织分类>>" ? 0 : Convert.ToInt32(TreeView1.SelectedNode.Value));
             model.ND_IsRecycling = "0";
             dirBll.Insert(model);
         }
@@ -138,13 +138,13 @@ public partial class NetDisk_Directory_DirectoryPub : System.Web.UI.Page
         }
 
         MessageBox.ShowAlert(this, "操作成功！");
-        txOpe.Text = "Save";
+        SetControlProperty("Save");
 
         BindTreeView();
     }
     protected void bnDel_Click(object sender, EventArgs e)
     {
-        if (TreeView1.SelectedNode == null)
+        if (TreeView1.SelectedNode == null || TreeView1.SelectedNode.Value == "<<按组织分类>>")
         {
             MessageBox.ShowAlert(this, "请选择父节点！");
             return;
@@ -212,7 +212,7 @@ public partial class NetDisk_Directory_DirectoryPub : System.Web.UI.Page
         AnswerName = new EmployeesDB().GetList("emp_name", "','"+model.ND_AnswerSid+"'") as string;
         hdnAnswerSid.Value = model.ND_AnswerSid;
         hdnAnswer.Value = model.ND_Answer;
-        int AnswerCount = hdnAnswerSid.Value.Length;
+        int AnswerCount = Dirbll.IsUseDir(model.ND_Sid) ? 1 : 0;
         SetControlProperty("Save");
         if (AnswerCount > 0)
             bnDel.Enabled = false;
