@@ -166,6 +166,13 @@ public class ParentPage : Page
         }
     }
 
+    /// <summary>True for an upload extension that the web server would run as a page or script.</summary>
+    public static bool IsScriptExtension(string ext)
+    {
+        string[] scripts = { "asp", "aspx", "asa", "asax", "ascx", "ashx", "asmx", "axd", "cdx", "cer", "cshtml", "vbhtml", "rem", "soap", "svc", "shtml", "shtm", "stm" };
+        return Array.IndexOf(scripts, ext.Split(':')[0].Trim().TrimEnd('.', ' ').ToLowerInvariant()) >= 0;
+    }
+
     /// <summary>Posted text made safe to show: HTML encoded, line breaks kept.</summary>
     public string StrEncode(string s)
     {

@@ -67,6 +67,11 @@ public partial class Documents_FormMng_DocApprove : FlowParent
             string FileExtension = "";
             int pos = FileUpload1.PostedFile.FileName.LastIndexOf(".");
             FileExtension = FileUpload1.PostedFile.FileName.Substring(pos + 1);
+            if (IsScriptExtension(FileExtension))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                return;
+            }
 
             string NewFileName = "";
             NewFileName = System.Guid.NewGuid().ToString() + "." + FileExtension;
