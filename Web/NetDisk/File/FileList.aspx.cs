@@ -19,14 +19,14 @@ public partial class NetDisk_File_FileList : ParentPage
             NdfileBLL ndFile = new NdfileBLL(this.Page);
             ndFile.QuerySid(Sid);
             DataTable dTable = ndFile.GetList();
-            if (dTable.Rows.Count > 0)
+            if (dTable.Rows.Count > 0 && ("," + GetDirList(Convert.ToString(m_UserSid)) + ",").Contains("," + dTable.Rows[0]["DirSid"].ToString() + ","))
             {
                 string Path = dTable.Rows[0]["FilePath"].ToString();
                 DelFile(Server.MapPath("~/" + Path));//删除文件
-            }
-            if (ndFile.Delete(Sid))
-            {
-                Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('删除成功!');</script>"); 
+                if (ndFile.Delete(Sid))
+                {
+                    Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('删除成功!');</script>"); 
+                }
             }
             ndFile.Close();
             ndFile.Dispose();
