@@ -461,15 +461,15 @@ namespace ASP {
             #line hidden
             
             #line 78 "N:\DallaVan\DeskTop\Files\FileList.aspx"
-            // The bound values go into the markup as they stand, with no encoding.
-            @__ctrl.SetDataBoundString(0, System.Convert.ToString(this.Eval("FilePath"), System.Globalization.CultureInfo.CurrentCulture));
+            // The bound values are HTML-encoded before they go into the markup.
+            @__ctrl.SetDataBoundString(0, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("FilePath"), System.Globalization.CultureInfo.CurrentCulture)));
             
             #line default
             
             #line hidden
             
             #line 78 "N:\DallaVan\DeskTop\Files\FileList.aspx"
-            @__ctrl.SetDataBoundString(1, System.Convert.ToString(this.Eval("Title"), System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(1, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("Title"), System.Globalization.CultureInfo.CurrentCulture)));
             
             #line default
             
