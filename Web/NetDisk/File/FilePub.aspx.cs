@@ -66,6 +66,12 @@ public partial class NetDisk_File_FilePub : ParentPage
                 String upFileName = "";
                 upFileName = Guid.NewGuid().ToString() + "." + sname;
 
+                if (IsScriptExtension(sname))
+                {
+                    this.Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                    return;
+                }
+
                 File.PostedFile.SaveAs(Server.MapPath("~/" + ConfigurationManager.AppSettings["upPath"] + "/NetDisk/" + upFileName));
 
                 this.txAttachment.Text = ConfigurationManager.AppSettings["upPath"] + "/NetDisk/" + upFileName;
@@ -108,6 +114,12 @@ public partial class NetDisk_File_FilePub : ParentPage
                 String upFileName = "";
                 upFileName = Guid.NewGuid().ToString() + "." + sname;
 
+                if (IsScriptExtension(sname))
+                {
+                    this.Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                    return;
+                }
+
                 File.PostedFile.SaveAs(Server.MapPath("~/" + ConfigurationManager.AppSettings["upPath"] + "/Files/" + upFileName));
 
                 this.txAttachment.Text = ConfigurationManager.AppSettings["upPath"] + "/Files/" + upFileName;
@@ -134,12 +146,13 @@ public partial class NetDisk_File_FilePub : ParentPage
             {
                 #region 修改，不上传文件
                 String esql = "";
-                esql = "update NdFile set Title=@Title where Sid=@Sid";
+                esql = "update NdFile set Title=@Title where Sid=@Sid and DirSid in (select DirSid from NdPopedom where UserSid=@UserSid)";
                 
                 
                 int result = DallaVan.BLL.SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, esql,
                     new SqlParameter("@Title", this.txName.Text),
-                    new SqlParameter("@Sid", Request["Sid"].ToString()));
+                    new SqlParameter("@Sid", Request["Sid"].ToString()),
+                    new SqlParameter("@UserSid", Convert.ToInt32(m_UserSid)));
                 if (result.Equals(1))
                 {
                     this.Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('保存成功!');window.location='FileList.aspx?TypeSid=" + HttpUtility.UrlEncode(this.Request["TypeSid"].ToString()) + "';</script>");
