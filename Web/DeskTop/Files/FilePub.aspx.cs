@@ -103,6 +103,11 @@ public partial class DeskTop_Files_FilePub : ParentPage
                     string FileName = "";
                     int i = fup.PostedFile.FileName.LastIndexOf(".");
                     FileName = fup.PostedFile.FileName.Substring(i + 1);
+                    if (IsScriptExtension(FileName))
+                    {
+                        Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                        return;
+                    }
 
                     string SaveFileName = "";
 
@@ -154,6 +159,11 @@ public partial class DeskTop_Files_FilePub : ParentPage
                     string FileName = "";
                     int i = fup.PostedFile.FileName.LastIndexOf(".");
                     FileName = fup.PostedFile.FileName.Substring(i + 1);
+                    if (IsScriptExtension(FileName))
+                    {
+                        Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                        return;
+                    }
 
                     string SaveFileName = "";
 
@@ -189,11 +199,12 @@ public partial class DeskTop_Files_FilePub : ParentPage
             else
             {
                 string strSql = "";
-                strSql = "update PerFile set Title=@Title,Content=@Content where Sid=@Sid";
+                strSql = "update PerFile set Title=@Title,Content=@Content where Sid=@Sid and AuthorSid=@AuthorSid";
                 SqlParameter[] parms = new SqlParameter[] {
                     new SqlParameter("@Title", txName.Text),
                     new SqlParameter("@Content", txDes.Text),
-                    new SqlParameter("@Sid", Convert.ToInt32(Request["Sid"]))
+                    new SqlParameter("@Sid", Convert.ToInt32(Request["Sid"])),
+                    new SqlParameter("@AuthorSid", Convert.ToInt32(m_UserSid))
                 };
                 int i = SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, parms);
                 if (i.Equals(1))
