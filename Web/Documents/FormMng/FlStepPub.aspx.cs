@@ -45,6 +45,8 @@ public class Documents_FormMng_FlStepPub : ParentPage, System.Web.SessionState.I
         FlowstepBLL fsbll = new FlowstepBLL(this.Page);
         fsbll.QueryFlowSid(FlowSid);
         DataTable dt = fsbll.GetList();
+        fsbll.Close();
+        fsbll.Dispose();
         // An empty flow yields 1, so numbering starts at one.
         return dt.Rows.Count + 1;
     }
@@ -54,6 +56,8 @@ public class Documents_FormMng_FlStepPub : ParentPage, System.Web.SessionState.I
     {
         FlowactionBLL fabll = new FlowactionBLL(this.Page);
         DataTable dt = fabll.GetList();
+        fabll.Close();
+        fabll.Dispose();
         dlAction.DataSource = dt;
         dlAction.DataTextField = "Name";
         dlAction.DataValueField = "Sid";
