@@ -24,7 +24,7 @@ public partial class Communion_NetMeeting_Index : ParentPage
         if (!this.Page.IsPostBack)
         {
 
-            if (Request["open"] != null)
+            if (Request["open"] != null && IsMaster(Convert.ToInt32(Request["Sid"])))
             {
                 string s = Request["open"].ToString();
                 string Sid = Request["Sid"].ToString();
