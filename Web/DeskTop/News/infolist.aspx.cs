@@ -73,7 +73,7 @@ public partial class DeskTop_News_InfoList : ParentPage, IRequiresSessionState
         if (TDate != "")
         {
             sqlString = sqlString + " and Pubdate<=@TDate";
-            parameters.Add(new SqlParameter("@TDate", TDate));
+            parameters.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         sqlString += " order by n.Sid desc";
         DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sqlString, parameters.ToArray()).Tables[0];
