@@ -22,7 +22,7 @@ public partial class DeskTop_News_InfoListF : ParentPage
         if (Request["del"] != null)
         {
             string sid = Request["Sid"].ToString();
-            int flag = DelNews(Convert.ToInt32(sid));
+            int flag = IsOwnNews(Convert.ToInt32(sid)) ? DelNews(Convert.ToInt32(sid)) : 0;
             if (flag >= 1)
             {
                 this.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('删除成功!');</script>");
@@ -149,6 +149,16 @@ public partial class DeskTop_News_InfoListF : ParentPage
                                   };
         int flag = SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelNews", paras);
         return flag;
+    }
+    private bool IsOwnNews(int NewsSid)
+    {
+        if (m_UserSid == "")
+        {
+            return true;
+        }
+        SqlParameter[] paras = { new SqlParameter("@NewsSid", NewsSid), new SqlParameter("@UserSid", m_UserSid) };
+        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, "select Sid from News where Sid=@NewsSid and UserSid=@UserSid", paras).Tables[0];
+        return dt.Rows.Count > 0;
     }
     #endregion
 }
