@@ -135,6 +135,9 @@ public string ReceiverName = "";
         dlType.DataTextField = "Name";
         dlType.DataValueField = "Sid";
         dlType.DataBind();
+
+        bll.Close();
+        bll.Dispose();
     }
 
 
