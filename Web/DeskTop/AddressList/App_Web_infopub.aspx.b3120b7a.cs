@@ -94,6 +94,11 @@ public class DeskTop_AddressList_InfoPub : ParentPage, System.Web.SessionState.I
                 int sid = Convert.ToInt32(this.Request["Sid"]);
                 DallaVan.BLL.AddresslistBLL bll = new DallaVan.BLL.AddresslistBLL(this.Page);
                 DallaVan.Model.Addresslist model = bll.Get(sid);
+                bll.Close();
+                bll.Dispose();
+                if ((model.UserSid != Convert.ToInt32(this.m_UserSid))) {
+                    return;
+                }
                 this.txName.Text = model.Name;
                 this.dlSex.SelectedValue = model.Sex;
                 this.dlMarry.SelectedValue = model.Marry;
@@ -135,6 +140,8 @@ public class DeskTop_AddressList_InfoPub : ParentPage, System.Web.SessionState.I
         DallaVan.BLL.AddresstypeBLL bll = new DallaVan.BLL.AddresstypeBLL(this.Page);
         bll.QueryUserSid(UserSid);
         System.Data.DataTable tblData = bll.GetList();
+        bll.Close();
+        bll.Dispose();
         this.dlGroup.DataSource = tblData;
         this.dlGroup.DataTextField = "Name";
         this.dlGroup.DataValueField = "Sid";
@@ -186,6 +193,11 @@ public class DeskTop_AddressList_InfoPub : ParentPage, System.Web.SessionState.I
         }
         else {
             model.Sid = Convert.ToInt32(this.Request["Sid"]);
+            if ((bll.Get(model.Sid).UserSid != Convert.ToInt32(this.m_UserSid))) {
+                bll.Close();
+                bll.Dispose();
+                return;
+            }
             model.Name = this.txName.Text;
             model.Sex = this.dlSex.SelectedValue;
             model.Marry = this.dlMarry.SelectedValue;
