@@ -72,6 +72,11 @@ public partial class DeskTop_Notice_InfoPub : ParentPage
             string uploadFileType = "";
             int type = FileUpload1.PostedFile.FileName.LastIndexOf(".");
             uploadFileType = FileUpload1.PostedFile.FileName.Substring(type + 1);
+            if (IsScriptExtension(uploadFileType))
+            {
+                this.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                return;
+            }
             string uployPath = "";
             //取得上传文件的名字
             uployPath = Guid.NewGuid().ToString() + "." + uploadFileType;
