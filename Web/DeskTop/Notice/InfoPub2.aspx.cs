@@ -64,6 +64,11 @@ public partial class DeskTop_Notice_InfoPub2 : ParentPage
             string sExt = "";
             int i = uf.PostedFile.FileName.LastIndexOf(".");
             sExt = uf.PostedFile.FileName.Substring(i + 1);//获取附带的扩展名
+            if (IsScriptExtension(sExt))
+            {
+                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                return;
+            }
 
             string sothername = "";
             sothername = System.Guid.NewGuid().ToString() + "." + sExt;
