@@ -19,7 +19,7 @@ public partial class DeskTop_Email_MailListC : ParentPage
     public string TDate = "";
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Request["del"] != null)
+        if (Request["del"] != null && IsOwnEmail(Request["Sid"]))
         {
             string sid = Request["Sid"].ToString();
             SqlParameter[] param = new SqlParameter[]
@@ -83,6 +83,19 @@ public partial class DeskTop_Email_MailListC : ParentPage
         BE.Close();
         BE.Dispose();
         RecordCount = dt.Rows.Count;
+    }
+
+    private bool IsOwnEmail(string sid)
+    {
+        int emailSid;
+        if (string.IsNullOrEmpty(m_UserSid) || !int.TryParse(sid, out emailSid)) return false;
+        EmailBLL BE = new EmailBLL(this.Page);
+        BE.QuerySendSid(Convert.ToInt32(m_UserSid));
+        BE.Filter = " Sid=" + emailSid;
+        DataTable dt = BE.GetList();
+        BE.Close();
+        BE.Dispose();
+        return dt.Rows.Count > 0;
     }
 
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
