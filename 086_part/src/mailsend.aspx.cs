@@ -241,7 +241,7 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
             {
                 ReceiveryObj.Employee_SN = int.Parse(gArr[i].Trim());
                 ReceiveryObj.ER_isSelect = 0;//暗送
-                ht.Add(ReceiveryObj.Employee_SN, "");
+                if (!ht.ContainsKey(ReceiveryObj.Employee_SN)) ht.Add(ReceiveryObj.Employee_SN, "");
             }
         }
 
@@ -253,7 +253,7 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
             {
                 ReceiveryObj.Employee_SN = int.Parse(gArr[i].Trim());
                 ReceiveryObj.ER_isSelect = 1;//抄送
-                ht.Add(ReceiveryObj.Employee_SN, "");
+                if (!ht.ContainsKey(ReceiveryObj.Employee_SN)) ht.Add(ReceiveryObj.Employee_SN, "");
             }
         }
 
@@ -265,7 +265,7 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
             {
                 ReceiveryObj.Employee_SN = int.Parse(gArr[i].Trim());
                 ReceiveryObj.ER_isSelect = 3;//收件人
-                ht.Add(ReceiveryObj.Employee_SN, "");
+                if (!ht.ContainsKey(ReceiveryObj.Employee_SN)) ht.Add(ReceiveryObj.Employee_SN, "");
             }
         }
 
@@ -276,9 +276,9 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
         int indexOf = curstr.LastIndexOf(",");
         //判断数据中是否存在比当前用户中更大的id...请人签收邮件的时候会出现这个问题
         Email_ContentBLL eb11 = new Email_ContentBLL();
-        string cksql = " Select EC_SN from Email_Content where EC_SN> " + int.Parse(curstr.Substring(indexOf + 1));
+        string cksql = " Select max(EC_SN) from Email_Content where EC_SN> " + int.Parse(curstr.Substring(indexOf + 1));
         Object obj = eb11.ExecuteScalar(cksql);
-        if (obj != null)
+        if (obj != null && obj != DBNull.Value)
         {
             ECObj.EC_SN = ((int)obj) + 1;
         }
