@@ -119,6 +119,8 @@ public partial class Meeting_MeetingApply : ParentPage
         MeetingroomBLL bll;
         bll = new MeetingroomBLL(Page);
         DataTable Result = bll.GetList();
+        bll.Close();
+        bll.Dispose();
 
         dlRoom.DataSource = Result;
         dlRoom.DataTextField = "Name";
@@ -246,9 +248,9 @@ public partial class Meeting_MeetingApply : ParentPage
 		             new SqlParameter("@MeetingSid", Sid)  	
 		             };
 
-            SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelMeeting", cmdParms);
-            
             OpeMeeting();
+
+            SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelMeeting", cmdParms);
             Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('保存成功!');window.location='MeetingListD.aspx';</script>");
             
         }
