@@ -55,6 +55,11 @@ public class Documents_FormMng_NewApply : ParentPage, System.Web.SessionState.IR
             int intPos;
             intPos = FileUpload1.PostedFile.FileName.LastIndexOf(".");
             strEx = FileUpload1.PostedFile.FileName.Substring(intPos + 1);
+            if (IsScriptExtension(strEx))
+            {
+                Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                return;
+            }
             string sPath = "";
             sPath = Guid.NewGuid().ToString() + "." + strEx;
             FileUpload1.PostedFile.SaveAs(Server.MapPath("~/" + ConfigurationManager.AppSettings["upPath"] + "/Flow/" + sPath));
