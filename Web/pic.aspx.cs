@@ -33,14 +33,14 @@ public partial class pic : ParentPage
             for (int i = 0; i < fname.Length; i++)
             {
                 FileInfo fl = new FileInfo(fname[i]);
-                if (fl.Extension.ToLower() == ".bmp" || fl.Extension.ToLower() == ".gif" || fl.Extension.ToLower() == ".jpg" || fl.Extension.ToLower() == ".GIF" || fl.Extension.ToLower() == ".JPG")
+                if (fl.Extension.ToLower() == ".bmp" || fl.Extension.ToLower() == ".gif" || fl.Extension.ToLower() == ".jpg" || fl.Extension.ToLower() == ".jpeg" || fl.Extension.ToLower() == ".GIF" || fl.Extension.ToLower() == ".JPG")
                 {
                     if ((i % 2) == 0 && i != 0)
                     {
                         urlstring += "</div><br><div>";
                     }
 
-                    urlstring = urlstring + "&nbsp;&nbsp;<tt style='border:solid; border-width:3px; border-color:#999999; height:260; width:260'><img src='../../upfiles/News/" + fl.Name + "' onload='imgload(this)' ondblclick='imgdblclick(this)' onclick='imgclick(this)' style='cursor: hand;' border=0 /></tt>";
+                    urlstring = urlstring + "&nbsp;&nbsp;<tt style='border:solid; border-width:3px; border-color:#999999; height:260; width:260'><img src='../../upfiles/News/" + HttpUtility.HtmlEncode(fl.Name) + "' onload='imgload(this)' ondblclick='imgdblclick(this)' onclick='imgclick(this)' style='cursor: hand;' border=0 /></tt>";
                 }
             }
 
