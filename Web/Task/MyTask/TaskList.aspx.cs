@@ -27,7 +27,19 @@ public partial class Task_MyTask_TaskList : ParentPage
             System.Data.SqlClient.SqlParameter[] parameters ={
                                                     new System.Data.SqlClient.SqlParameter("@TaskSid",Sid)
                                                  };
-            int num = SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], System.Data.CommandType.StoredProcedure, "DelTask", parameters);
+            int taskSid;
+            bool owned = false;
+            if (int.TryParse(Sid, out taskSid))
+            {
+                TaskBLL chk = new TaskBLL(Page);
+                chk.QueryUserSid(Convert.ToInt32(m_UserSid));
+                chk.Filter = " Sid=" + taskSid.ToString(CultureInfo.InvariantCulture);
+                DataTable dtOwn = chk.GetList();
+                chk.Close();
+                chk.Dispose();
+                owned = dtOwn.Rows.Count > 0;
+            }
+            int num = owned ? SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], System.Data.CommandType.StoredProcedure, "DelTask", parameters) : 0;
 
             if (num >= 1)
             {
