@@ -63,10 +63,8 @@ public partial class Task_MyTask_TaskListR : ParentPage
         }
         if (TDate != "")
         {
-            // A date-only upper bound compares as midnight, so tasks created later that same day
-            // are excluded.
             sql += " and t.PubDate<=@TDate";
-            parms.Add(new SqlParameter("@TDate", (object)TDate ?? DBNull.Value));
+            parms.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         sql += " order by t.Sid desc";
         DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sql, parms.ToArray()).Tables[0];
