@@ -26,7 +26,7 @@ public class Task_MyTask_TaskListW : ParentPage, System.Web.SessionState.IRequir
     protected void Page_Load(object sender, EventArgs e)
     {
         //完成任务
-        if (Request["Sid"] != null)
+        if (!IsPostBack && Request["Sid"] != null)
         {
             // Sid must parse as an Int32; a non-numeric value makes Convert.ToInt32 throw and the
             // request fails.
