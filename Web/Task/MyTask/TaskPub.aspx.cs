@@ -306,12 +306,21 @@ public class Task_MyTask_TaskPub : ParentPage, System.Web.SessionState.IRequires
         else  //修改
         {
             string TaskSid = Request["Sid"].ToString();
+            TaskBLL ot = new TaskBLL(this.Page);
+            ot.QuerySid(Convert.ToInt32(TaskSid));
+            DataTable dtOwner = ot.GetList();
+            ot.Close();
+            ot.Dispose();
+            if (dtOwner.Rows.Count == 0 || dtOwner.Rows[0]["UserSid"].ToString() != Convert.ToInt32(m_UserSid).ToString())
+            {
+                return;
+            }
             SqlParameter[] sqlParams =
                       {
                         new SqlParameter("@TaskSid", TaskSid)
                    };
-            SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelTask", sqlParams);
             OpeTask();
+            SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelTask", sqlParams);
             Page.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('任务保存成功!');window.location='TaskList.aspx';</script>");
         }
     }
