@@ -33,6 +33,9 @@ public partial class Stuff_WorkAttend_TimeSet : System.Web.UI.Page
             case "del":
                 TimeSetDel(Convert.ToInt64(Request.QueryString["Sid"]));
                 break;
+            default:
+                BindTimeSetData();
+                break;
         }
     }
     protected void bnNew_Click(object sender, EventArgs e)
@@ -54,7 +57,7 @@ public partial class Stuff_WorkAttend_TimeSet : System.Web.UI.Page
 		int Sid,Type,Hour,Minute;
 		try
 		{
-		Sid=Convert.ToInt32(Request.Form["txSid"]);
+		Sid=string.IsNullOrEmpty(Request.Form["txSid"]) ? 0 : Convert.ToInt32(Request.Form["txSid"]);
 		Type=Convert.ToInt32(Request.Form["dlType"]);
 		Hour=Convert.ToInt32(Request.Form["dlHour"]);
 		Minute=Convert.ToInt32(Request.Form["dlMinute"]);
