@@ -35,7 +35,7 @@ public partial class Communion_Bbs_TopicView : ParentPage
             }
 
             GetItemDetail(Convert.ToInt32(Sid));
-            if (Request["ope"] != null)
+            if (Request["ope"] != null && (IsMaster(Sid, m_UserSid) || Request.Cookies["UserRule"].Value.Trim().Equals("1")))
             {
                 string ope = Request["ope"].ToString();
                 int count = 0;
