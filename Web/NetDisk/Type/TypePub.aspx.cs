@@ -62,6 +62,7 @@ public class NetDisk_Type_TypePub : ParentPage, System.Web.SessionState.IRequire
             spResultCount.Direction = ParameterDirection.Output;
             SqlParameter spMessage = new SqlParameter("@ps_Message", "");
             spMessage.Direction = ParameterDirection.Output;
+            spMessage.Size = -1;
 
             SqlParameter[] sc = { new SqlParameter("@ps_Name", this.txName.Text),
                                     spResultCount,
