@@ -31,6 +31,7 @@ public class Documents_FormMng_Getdc2 : ParentPage
         SqlDataReader dr = SqlHelper.ExecuteReader(ConfigurationManager.AppSettings["SQLConnString"], System.Data.CommandType.Text, Myselect, sidParam);
         dr.Read();
         string s1 = dr.GetValue(0).ToString();
+        Response.Clear();
         Response.AddHeader("Content-Disposition", "attachment; filename=" + s1);
         byte[] outbyte = new byte[1024 * 10];
         long startIndex = 0;
@@ -43,6 +44,7 @@ public class Documents_FormMng_Getdc2 : ParentPage
             Response.OutputStream.Write(outbyte, 0, (int)read);
         }
         dr.Close();
+        Response.End();
     }
 
     public Documents_FormMng_Getdc2()
