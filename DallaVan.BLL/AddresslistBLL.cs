@@ -498,7 +498,7 @@ namespace DallaVan.BLL
         {
             // DateTime becomes text in the current culture's format, so the literal compared here
             // depends on the server's culture settings.
-            Filter = "PubDate= " + PubDate;
+            Filter = "PubDate= '" + PubDate + "'";
         }
 
         /// <summary>
