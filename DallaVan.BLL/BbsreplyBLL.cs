@@ -6,6 +6,7 @@ namespace DallaVan.BLL
 	using DallaVan.Model;
 	using System.Web.UI;
 	using System.Data;	
+	using System.Globalization;
 	
 	/// <summary>
 	/// Business layer for the BbsReply table of forum replies. All calls go to BbsreplyDAL.
@@ -164,9 +165,9 @@ namespace DallaVan.BLL
 
 		public void QueryReplyTime(DateTime ReplyTime)
 		{
-			// The DateTime is concatenated with its current-culture text, so the filter compares
-			// against that exact string, time of day included.
-			this.Filter="ReplyTime= "+ReplyTime;
+			// The DateTime is written as quoted invariant text, so the filter compares against
+			// that exact value, time of day included.
+			this.Filter="ReplyTime= '"+ReplyTime.ToString("yyyy-MM-dd HH:mm:ss",CultureInfo.InvariantCulture)+"'";
 		}
 
 		public void QueryReplyIp(string ReplyIp)
