@@ -245,8 +245,8 @@ namespace DallaVan.BLL
 
         public void QueryPubDate(DateTime PubDate)
         {
-            // The DateTime is written in its culture-dependent default form without quotes.
-            base.Filter = "PubDate= " + PubDate;
+            // The DateTime is written as a quoted, culture-independent date and time literal.
+            base.Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
