@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DallaVan.DAL;
 using DallaVan.Model;
 using DallaVan.Lib;
@@ -172,9 +173,9 @@ namespace DallaVan.BLL
         /// <param name="ComDay"></param>
         public void QueryComDay(DateTime ComDay)
         {
-            // Built from DateTime.ToString under the current culture, so the literal includes the
-            // time part and follows the server's format.
-            this.Filter = "ComDay= " + ComDay;
+            // Built as a quoted invariant-format literal, so the literal includes the
+            // time part and does not depend on the server's culture.
+            this.Filter = "ComDay= '" + ComDay.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -229,9 +230,9 @@ namespace DallaVan.BLL
         /// <param name="PubDate"></param>
         public void QueryPubDate(DateTime PubDate)
         {
-            // Like ComDay, PubDate is matched by equality on the culture-formatted text, including
+            // Like ComDay, PubDate is matched by equality on the invariant-formatted text, including
             // the time.
-            this.Filter = "PubDate= " + PubDate;
+            this.Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion
