@@ -118,9 +118,9 @@ namespace DallaVan.BLL
 		}
 		public void QueryOrderDay(DateTime OrderDay)
 		{
-			// The date is turned into text by the default DateTime string conversion, which
-			// follows the current culture.
-			this.Filter="OrderDay= "+ OrderDay;
+			// The date is turned into quoted sortable text ("s" format), which does not
+			// depend on the current culture.
+			this.Filter="OrderDay= '"+ OrderDay.ToString("s")+"'";
 		}
 		public void QueryOrderTime(string OrderTime)
 		{
@@ -154,7 +154,7 @@ namespace DallaVan.BLL
 		}
 		public void QueryPubDate(DateTime PubDate)
 		{
-			this.Filter="PubDate= "+ PubDate;
+			this.Filter="PubDate= '"+ PubDate.ToString("s")+"'";
 		}
 		public void QueryIsRead(int IsRead)
 		{
