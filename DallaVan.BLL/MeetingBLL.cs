@@ -336,9 +336,9 @@ namespace DallaVan.BLL
         /// </summary>
         public void QueryPubDate(DateTime PubDate)
         {
-            // DateTime is turned into text with the current culture's format, so the exact-match
-            // literal depends on the server's culture settings.
-            Filter = "PubDate= " + PubDate;
+            // DateTime is turned into a quoted, culture-independent text literal for the exact-match
+            // condition.
+            Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 }
