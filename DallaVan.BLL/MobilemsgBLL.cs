@@ -139,7 +139,7 @@ namespace DallaVan.BLL
 			
 			public void QueryPubdate(DateTime Pubdate)
 			{
-				Filter="Pubdate= " + Pubdate;
+				Filter="Pubdate= '" + Pubdate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
 			}
 			
 			public void QueryIsTime(int IsTime)
