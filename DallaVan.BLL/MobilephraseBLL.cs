@@ -146,7 +146,7 @@ namespace DallaVan.BLL
 
         public void QueryCreateTime(DateTime CreateTime)
         {
-            this.Filter = "CreateTime= " + CreateTime;
+            this.Filter = "CreateTime= '" + CreateTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
         }
         #endregion
     }
