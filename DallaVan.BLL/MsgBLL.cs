@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DallaVan.DAL;
 using DallaVan.Model;
 using DallaVan.Lib;
@@ -243,9 +244,9 @@ namespace DallaVan.BLL
         /// <param name="Pubdate"></param>
         public void QueryPubdate(DateTime Pubdate)
         {
-            // Built from the DateTime's current-culture text, so only an exact timestamp in that
-            // format matches.
-            this.Filter = "Pubdate= " + Pubdate;
+            // Built from the DateTime as quoted invariant-culture text, so only an exact
+            // timestamp matches.
+            this.Filter = "Pubdate= '" + Pubdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion
