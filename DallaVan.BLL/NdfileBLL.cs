@@ -232,9 +232,9 @@ namespace DallaVan.BLL
 		/// <param name="FileAddedDate">所指定的记录</param>
 		public void QueryFileAddedDate(DateTime FileAddedDate)
 		{
-			// Formatted by DateTime.ToString under the current culture. It matches only the exact
+			// Formatted as ISO 8601 with milliseconds, independent of culture. It matches only the exact
 			// stored date and time.
-			this.Filter = "FileAddedDate= '"+FileAddedDate+"'";
+			this.Filter = "FileAddedDate= '"+FileAddedDate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 		
 		/// <summary>
