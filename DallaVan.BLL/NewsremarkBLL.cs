@@ -226,9 +226,9 @@ namespace DallaVan.BLL
         /// <param name="Pubdate"></param>
         public void QueryPubdate(DateTime Pubdate)
         {
-            // The DateTime is turned into text with the current culture's default format, so the
-            // literal depends on the server's culture settings.
-            this.Filter = "Pubdate= " + Pubdate;
+            // The DateTime is written as a quoted ISO 8601 literal in the invariant culture, so the
+            // literal does not depend on the server's culture settings.
+            this.Filter = "Pubdate= '" + Pubdate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion
