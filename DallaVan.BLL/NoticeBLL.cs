@@ -206,9 +206,8 @@ namespace DallaVan.BLL
 
 		public void QueryPubdate(DateTime Pubdate)
 		{
-			// Pubdate is compared using its current-culture ToString text, so the match depends on
-			// server culture and includes the time part.
-			this.Filter="Pubdate= "+Pubdate;
+			// Pubdate is compared as a quoted, culture-invariant date text that includes the time part.
+			this.Filter="Pubdate= '"+Pubdate.ToString("yyyy-MM-dd HH:mm:ss",System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 
 		
