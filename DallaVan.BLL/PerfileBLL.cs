@@ -163,7 +163,7 @@ namespace DallaVan.BLL
 		{
 			// The date is turned into text by the default DateTime string conversion, which
 			// follows the current culture.
-			this.Filter="FileAddedDate= "+ FileAddedDate;
+			this.Filter="FileAddedDate= '"+ FileAddedDate+"'";
 		}
 		public void QueryDirSid(int DirSid)
 		{
