@@ -176,9 +176,8 @@ namespace DallaVan.BLL
 
         public void QueryPubDate(DateTime PubDate)
         {
-            // Built from DateTime's default string form with no quotes. The text follows the
-            // current culture and includes the time of day.
-            base.Filter = "PubDate= " + PubDate;
+            // Built as a quoted, culture-independent date string that includes the time of day.
+            base.Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 
