@@ -155,7 +155,7 @@ namespace DallaVan.BLL
 			
 			public void QueryPubDate(DateTime PubDate)
 			{
-				Filter="PubDate= " + PubDate;
+				Filter="PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
 			}
 			
 			public void QueryIsOpen(int IsOpen)
