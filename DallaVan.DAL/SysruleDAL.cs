@@ -47,6 +47,7 @@ namespace DallaVan.DAL
 			#region update
 			string strSql="UPDATE SysRule set" 
 				+" Name='"+ StringUtils.ToSQL(detail.Name)+"'" 
+				+",Des='"+ StringUtils.ToSQL(detail.Des)+"'" 
 				+" where (Sid="+detail.Sid+")";
 
 			#endregion
