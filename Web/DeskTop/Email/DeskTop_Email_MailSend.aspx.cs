@@ -117,6 +117,14 @@ public partial class DeskTop_Email_MailSend : ParentPage
             int lengthB = hif.PostedFile.FileName.LastIndexOf("\\");
             string newClientFileName = hif.PostedFile.FileName.Substring(lengthB + 1);
             strType = hif.PostedFile.FileName.Substring(lengthA + 1);
+            if (IsScriptExtension(strType))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('不允许上传该类型的文件!');</script>");
+                ReceiverName = Request.Form["txReceiver"].ToString();
+                CCTo = Request.Form["txCCTo"].ToString();
+                BCCTo = Request.Form["txBCCTo"].ToString();
+                return;
+            }
             string FileName = "";
             FileName = System.Guid.NewGuid().ToString() + "." + strType;
 
