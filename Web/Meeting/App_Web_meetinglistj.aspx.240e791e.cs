@@ -111,7 +111,7 @@ public class Meeting_MeetingListJ : ParentPage, System.Web.SessionState.IRequire
         if (TDate != "")
         {
             sql = sql + " and m.PubDate<=@TDate";
-            parms.Add(new SqlParameter("@TDate", TDate));
+            parms.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         sql += " and m.IsComplete=1";
         sql += " Order by m.Sid desc";

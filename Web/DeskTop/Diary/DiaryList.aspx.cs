@@ -90,7 +90,7 @@ public partial class DeskTop_Diary_DiaryList : ParentPage
         if (TDate != "")
         {
             Sql = Sql + " and Pubdate<=@TDate";
-            parms.Add(new SqlParameter("@TDate", TDate));
+            parms.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
 
         Sql = Sql + " order by Sid desc";

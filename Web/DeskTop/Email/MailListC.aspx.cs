@@ -70,7 +70,7 @@ public partial class DeskTop_Email_MailListC : ParentPage
         }
         if (TDate != "" && DateTime.TryParse(TDate, out date))
         {
-            BE.Filter =" Pubdate<='" + date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
+            BE.Filter =" Pubdate<='" + date.ToString("yyyy-MM-ddT23:59:59", CultureInfo.InvariantCulture) + "'";
         }
         if (SenderSid != "")
         {

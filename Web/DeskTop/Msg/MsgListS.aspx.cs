@@ -86,7 +86,7 @@ public class DeskTop_Msg_MsgListS : ParentPage
         if (TDate != "")
         {
             where = where + " and Pubdate<=@TDate";
-            parameters.Add(new SqlParameter("@TDate", (object)TDate ?? DBNull.Value));
+            parameters.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         where = where + " order by n.Sid desc";
         DataTable dt = SqlHelper.ExecuteDataset(System.Configuration.ConfigurationManager.AppSettings["SQLConnString"],

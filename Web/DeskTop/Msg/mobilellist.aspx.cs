@@ -66,7 +66,7 @@ public partial class DeskTop_Msg_MobileListL : ParentPage
             }
             if (TDate != "")
             {
-                bll.Filter = " Pubdate<='" + TDate.Replace("'", "''") + "'";
+                bll.Filter = " Pubdate<='" + TDate.Replace("'", "''") + " 23:59:59'";
             }
 
             bll.QueryIsTime(1);

@@ -84,7 +84,7 @@ public partial class DeskTop_News_InfoListF : ParentPage
         if (TDate != "")//结束日期。
         {
             sql = sql + " and Pubdate<=@TDate";
-            paras.Add(new SqlParameter("@TDate", TDate));
+            paras.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         if (UserSid != "")
         {

@@ -100,7 +100,7 @@ where r.UserSid=@ReceiverSid";
         if(TDate!="")
         {
             EmpSql = EmpSql+" and Pubdate<=@TDate";
-            arrParams.Add(new SqlParameter("@TDate", (object)TDate ?? DBNull.Value));
+            arrParams.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         
         // Sorting by Sid, newest first, gives each page the same rows from one request to the

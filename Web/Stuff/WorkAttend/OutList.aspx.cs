@@ -94,7 +94,7 @@ public partial class Stuff_WorkAttend_OutList : ParentPage
         }
         if (tdate != "")
         {
-            mysql += " and PubDate<='" + tdate.Replace("'", "''") + "'";
+            mysql += " and PubDate<='" + tdate.Replace("'", "''") + " 23:59:59'";
         }
         mysql += " order by PubDate,UserSid";
 

@@ -99,7 +99,7 @@ public partial class Task_MyTask_TaskList : ParentPage
             {
                 filter += " and";
             }
-            filter += " PubDate<='" + date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+            filter += " PubDate<='" + date.ToString("yyyy-MM-dd 23:59:59", CultureInfo.InvariantCulture) + "'";
 
         }
         if (filter != "")

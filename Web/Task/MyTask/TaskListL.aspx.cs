@@ -93,7 +93,7 @@ public class Task_MyTask_TaskListL : ParentPage, System.Web.SessionState.IRequir
             // Comparing PubDate with <= against a date-only value would leave out tasks created
             // later on the end date.
             sql = sql + " and t.PubDate<=@TDate";
-            parameters.Add(new SqlParameter("@TDate", (object)TDate ?? DBNull.Value));
+            parameters.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
         DataTable table = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sql, parameters.ToArray()).Tables[0];
         GridView1.DataSource = table;

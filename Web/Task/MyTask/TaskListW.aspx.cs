@@ -123,7 +123,7 @@ public class Task_MyTask_TaskListW : ParentPage, System.Web.SessionState.IRequir
         if (TDate != "")
         {
             strSql = strSql + " and t.PubDate<=@TDate";
-            parameters.Add(new SqlParameter("@TDate", (object)TDate ?? DBNull.Value));
+            parameters.Add(new SqlParameter("@TDate", TDate + " 23:59:59"));
         }
 
         DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, strSql, parameters.ToArray()).Tables[0];

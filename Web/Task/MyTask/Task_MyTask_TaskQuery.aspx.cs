@@ -117,7 +117,7 @@ public partial class Task_MyTask_TaskQuery : ParentPage
         }
         if (TDate != "")
         {
-            taskBLL.Filter = " PubDate<='" + TDate.Replace("'", "''") + "'";
+            taskBLL.Filter = " PubDate<='" + TDate.Replace("'", "''") + " 23:59:59'";
         }
         if (Type != "-1")
         {
