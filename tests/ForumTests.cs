@@ -181,6 +181,9 @@ public class ForumTests
         admin.Post(new() { ["txTitle"] = title, ["txContent"] = "x" }, "bnSave");
         admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);
         var topic = Regex.Match(admin.Html, "TopicView.aspx\\?Sid=(\\d+)\">" + title).Groups[1].Value;
+        // A user who neither moderates the board nor administers the site deletes nothing.
+        user.Get("Communion/Bbs/TopicView.aspx?Sid=" + topic + "&ope=del");
+        Assert.DoesNotContain("操作成功", user.Html);
         admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + topic + "&ope=del");
         Assert.Contains("操作成功", admin.Html);
         admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);

@@ -39,6 +39,9 @@ public class NetDiskTests
         user.Post(new(), "bnAdd");
         Assert.Contains("FilePub.aspx?DirSid=", user.Url.ToString());
         var title = Unique("报告");
+        // A page the web server would run is not taken.
+        user.PostFile(new() { ["txName"] = title }, "FileUpload1", "a.aspx", Encoding.UTF8.GetBytes("<%= 1 %>"), "Button1");
+        Assert.Contains("不允许上传该类型的文件", user.Html);
         user.PostFile(new() { ["txName"] = title }, "FileUpload1", "a.txt", Encoding.UTF8.GetBytes("网盘内容"), "Button1");
         Assert.Contains("上传成功", user.Html);
 
@@ -49,6 +52,9 @@ public class NetDiskTests
         Assert.Equal("网盘内容", new Site().Get(file));
 
         var sid = Regex.Match(user.Html, "FileList\\.aspx\\?ope=del&(?:amp;)?Sid=(\\d+)&(?:amp;)?TypeSid=1").Groups[1].Value;
+        // The administrator has no right on the folder, so his delete leaves the file.
+        admin.Get("NetDisk/File/FileList.aspx?ope=del&Sid=" + sid + "&TypeSid=1");
+        Assert.DoesNotContain("删除成功", admin.Html);
         user.Get("NetDisk/File/FileList.aspx?ope=del&Sid=" + sid + "&TypeSid=1");
         Assert.Contains("删除成功", user.Html);
         Select(user, folder);

@@ -28,6 +28,9 @@ public class NewsTests
         user.Get("DeskTop/News/InfoList.aspx");
         user.Post(new() { ["txTitle"] = title }, "bnQuery");
         Assert.Contains("共1条记录", user.Html);
+        // A to-date of today takes in what was published today.
+        user.Post(new() { ["txTitle"] = title, ["txTDate"] = DateTime.Now.ToString("yyyy-M-d") }, "bnQuery");
+        Assert.Contains("共1条记录", user.Html);
         user.Get("DeskTop/News/NewsView.aspx?Sid=" + sid);
         Assert.Contains("正文" + title, user.Html);
         user.Post(new() { ["txContent"] = "署名评论" }, "bnSave");
