@@ -29,10 +29,10 @@ public partial class Book_Info_BookPub : ParentPage
     }
     public void GetDetail(int Sid)
     {
-        BookBLL boob = new BookBLL(this.Page);
-        Book bm = boob.Get(Sid);
-        boob.Close();
-        boob.Dispose();
+        BookBLL bookBll = new BookBLL(this.Page);
+        Book bm = bookBll.Get(Sid);
+        bookBll.Close();
+        bookBll.Dispose();
 
         txName.Text = bm.Name;
         txCard.Text = bm.Card;
@@ -81,7 +81,7 @@ public partial class Book_Info_BookPub : ParentPage
 
     protected void bnSave_Click(object sender, EventArgs e)
     {
-        BookBLL boob = new BookBLL(this.Page);
+        BookBLL bookBll = new BookBLL(this.Page);
         Book bm = new Book();
         // The form posts back to the same URL, so Sid is still present when editing.
         if (Request["Sid"] == null)
@@ -100,10 +100,10 @@ public partial class Book_Info_BookPub : ParentPage
             bm.PubDate = DateTime.Now;
 
 
-            if (boob.Add(bm))
+            if (bookBll.Add(bm))
             {
-                boob.Close();
-                boob.Dispose();
+                bookBll.Close();
+                bookBll.Dispose();
                 // The message and redirect appear only when Add reports success.
                 Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('保存成功!');window.location='BookList.aspx';</script>");
             }
@@ -124,10 +124,10 @@ public partial class Book_Info_BookPub : ParentPage
             // The publish date is reset to now on every save, including edits.
             bm.PubDate = DateTime.Now;
 
-            if (boob.Edit(bm))
+            if (bookBll.Edit(bm))
             {
-                boob.Close();
-                boob.Dispose();
+                bookBll.Close();
+                bookBll.Dispose();
                 Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('保存成功!');window.location='BookList.aspx';</script>");
             }
         }

@@ -37,25 +37,25 @@ public partial class Car_Info_ApplyApprove : ParentPage
     }
     private bool IsOwnApply(int applySid)
     {
-        CarapplyBLL pair = new CarapplyBLL(this.Page);
-        pair.QueryApproveSid(Convert.ToInt32(m_UserSid));
-        DataTable table = pair.GetList();
-        pair.Close();
-        pair.Dispose();
+        CarapplyBLL applyBll = new CarapplyBLL(this.Page);
+        applyBll.QueryApproveSid(Convert.ToInt32(m_UserSid));
+        DataTable table = applyBll.GetList();
+        applyBll.Close();
+        applyBll.Dispose();
         return table.Select("Sid=" + applySid.ToString()).Length > 0;
     }
     #region 绑定
     public void BindCat()
     {
-        CarapplyBLL pair = new CarapplyBLL(this.Page);
-        pair.QueryApproveSid(Convert.ToInt32(m_UserSid));
-        pair.QueryIsValid(0);
-        pair.Order = " Sid desc";
-        DataTable table = pair.GetList();
+        CarapplyBLL applyBll = new CarapplyBLL(this.Page);
+        applyBll.QueryApproveSid(Convert.ToInt32(m_UserSid));
+        applyBll.QueryIsValid(0);
+        applyBll.Order = " Sid desc";
+        DataTable table = applyBll.GetList();
         GridView1.DataSource = table;
         GridView1.DataBind();
-        pair.Close();
-        pair.Dispose();
+        applyBll.Close();
+        applyBll.Dispose();
         RecordCount = table.Rows.Count;
     }
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
