@@ -19,7 +19,7 @@ public partial class NetDisk_File_FileList : ParentPage
             NdfileBLL ndFile = new NdfileBLL(this.Page);
             ndFile.QuerySid(Sid);
             DataTable dTable = ndFile.GetList();
-            if (dTable.Rows.Count > 0 && ("," + GetDirList(Convert.ToString(m_UserSid)) + ",").Contains("," + dTable.Rows[0]["DirSid"].ToString() + ","))
+            if (dTable.Rows.Count > 0 && ("," + GetDirList(m_UserSid) + ",").Contains("," + dTable.Rows[0]["DirSid"].ToString() + ","))
             {
                 string Path = dTable.Rows[0]["FilePath"].ToString();
                 DelFile(Server.MapPath("~/" + Path));//删除文件

@@ -77,11 +77,11 @@ where 1=1";
         {
             if (bnChk.Checked)
             {
-                sql += " and p.DepartSid in (select Sid from getChild(" + long.Parse(dlDeprt.SelectedValue).ToString() + "))";
+                sql += " and p.DepartSid in (select Sid from getChild(" + long.Parse(dlDeprt.SelectedValue) + "))";
             }
             else
             {
-                sql += " and p.DepartSid=" + long.Parse(dlDeprt.SelectedValue).ToString();
+                sql += " and p.DepartSid=" + long.Parse(dlDeprt.SelectedValue);
             }
         }
 
@@ -111,7 +111,7 @@ from WorkAttendN where 1=1";
 
         if (UserSid != "-1")
         {
-            sql += " and UserSid=" + long.Parse(UserSid).ToString();
+            sql += " and UserSid=" + long.Parse(UserSid);
         }
 
         if (fdate != "")

@@ -311,7 +311,7 @@ public class Task_MyTask_TaskPub : ParentPage, System.Web.SessionState.IRequires
             DataTable dtOwner = ot.GetList();
             ot.Close();
             ot.Dispose();
-            if (dtOwner.Rows.Count == 0 || dtOwner.Rows[0]["UserSid"].ToString() != Convert.ToInt32(m_UserSid).ToString())
+            if (dtOwner.Rows.Count == 0 || dtOwner.Rows[0]["UserSid"].ToString() != m_UserSid)
             {
                 return;
             }
