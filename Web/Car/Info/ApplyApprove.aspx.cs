@@ -39,10 +39,11 @@ public partial class Car_Info_ApplyApprove : ParentPage
     {
         CarapplyBLL applyBll = new CarapplyBLL(this.Page);
         applyBll.QueryApproveSid(Convert.ToInt32(m_UserSid));
+        applyBll.QuerySid(applySid);
         DataTable table = applyBll.GetList();
         applyBll.Close();
         applyBll.Dispose();
-        return table.Select("Sid=" + applySid.ToString()).Length > 0;
+        return table.Rows.Count > 0;
     }
     #region 绑定
     public void BindCat()

@@ -88,10 +88,10 @@ public partial class DeskTop_Email_MailListC : ParentPage
     private bool IsOwnEmail(string sid)
     {
         int emailSid;
-        if (string.IsNullOrEmpty(m_UserSid) || !int.TryParse(sid, out emailSid)) return false;
+        if (!int.TryParse(sid, out emailSid)) return false;
         EmailBLL BE = new EmailBLL(this.Page);
         BE.QuerySendSid(Convert.ToInt32(m_UserSid));
-        BE.Filter = " Sid=" + emailSid;
+        BE.QuerySid(emailSid);
         DataTable dt = BE.GetList();
         BE.Close();
         BE.Dispose();

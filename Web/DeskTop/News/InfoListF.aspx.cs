@@ -152,10 +152,6 @@ public partial class DeskTop_News_InfoListF : ParentPage
     }
     private bool IsOwnNews(int NewsSid)
     {
-        if (m_UserSid == "")
-        {
-            return true;
-        }
         SqlParameter[] paras = { new SqlParameter("@NewsSid", NewsSid), new SqlParameter("@UserSid", m_UserSid) };
         DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, "select Sid from News where Sid=@NewsSid and UserSid=@UserSid", paras).Tables[0];
         return dt.Rows.Count > 0;

@@ -33,7 +33,7 @@ public partial class Task_MyTask_TaskList : ParentPage
             {
                 TaskBLL chk = new TaskBLL(Page);
                 chk.QueryUserSid(Convert.ToInt32(m_UserSid));
-                chk.Filter = " Sid=" + taskSid;
+                chk.QuerySid(taskSid);
                 DataTable dtOwn = chk.GetList();
                 chk.Close();
                 chk.Dispose();
