@@ -48,6 +48,9 @@ public class NoticeTests
         Assert.Contains("正文" + title, user.Html);
         Assert.Contains("管理员", user.Html);
         Assert.Null(SidOf(admin, title));
+        // Nor does a user who did not receive it read it by its Sid.
+        admin.Get("DeskTop/Notice/InfoView.aspx?Sid=" + sid);
+        Assert.DoesNotContain("正文" + title, admin.Html);
     }
 
     [Fact]

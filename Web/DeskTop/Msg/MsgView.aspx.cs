@@ -16,8 +16,8 @@ public partial class DeskTop_Msg_MsgView : ParentPage
         string sqlstr = "";
         sqlstr = @"select n.Sid,
 n.Content,n.Pubdate,n.UserSid from Msg n left join MsgReceiver r on n.Sid=r.MsgSid
-where n.Sid=" + Convert.ToInt32(Request["Sid"].ToString());
-        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sqlstr).Tables[0];
+where n.Sid=" + Convert.ToInt32(Request["Sid"].ToString()) + " and r.UserSid=@UserSid";
+        DataTable dt = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, sqlstr, new SqlParameter("@UserSid", m_UserSid)).Tables[0];
         if (dt.Rows.Count > 0)
         {
             Content = StringUtils.ToHtml(dt.Rows[0]["Content"].ToString());
@@ -26,6 +26,12 @@ where n.Sid=" + Convert.ToInt32(Request["Sid"].ToString());
             ReceiverName = GetReceiverList(Convert.ToInt32(Request["Sid"]));
         }
         
+    }
+    protected override void OnInit(EventArgs e)
+    {
+        m_ModuleCode = "";
+        CheckLogin(true);
+        base.OnInit(e);
     }
     public string GetReceiverList(int MsgSid)
     {

@@ -31,9 +31,9 @@ public partial class DeskTop_Notice_InfoView : ParentPage
                     "when 2 then '重要'\r\n" +
                     "end ,\r\n" +
                     "n.Content,n.Attachment,n.Pubdate,n.SendSid from Notice n left join NoticeReceiver r on n.Sid=r.NoticeSid\r\n" +
-                    "where n.Sid=" + Convert.ToInt32(Request["Sid"]).ToString();
+                    "where n.Sid=" + Convert.ToInt32(Request["Sid"]).ToString() + " and r.UserSid=@UserSid";
 
-        DataTable infoDT = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, detailsql).Tables[0];
+        DataTable infoDT = SqlHelper.ExecuteDataset(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, detailsql, new SqlParameter("@UserSid", m_UserSid)).Tables[0];
         if (infoDT.Rows.Count > 0)
         {
             sTitle = infoDT.Rows[0]["Title"].ToString();
