@@ -32,6 +32,15 @@ public class MessageTests
         Assert.Contains("管理员", user.Html);
         Assert.Contains("第一行", user.Html);
         Assert.Matches("upfiles/Email/[^\"]+\\.txt\"[^>]*>plan.txt", user.Html);
+        // A mail the user neither sent nor received is not read by its Sid.
+        admin.Get("DeskTop/Email/MailSend.aspx");
+        admin.Post(new() { ["hdnReceiverSid"] = "1;", ["txTitle"] = title + "自己" }, "bnSend");
+        admin.Get("DeskTop/Email/MailListF.aspx");
+        var own = Regex.Match(admin.Html, title + "自己[\\s\\S]*?MailRead.aspx\\?Sid=(\\d+)").Groups[1].Value;
+        admin.Get("DeskTop/Email/MailRead.aspx?Sid=" + own);
+        Assert.Contains(title + "自己", admin.Html);
+        user.Get("DeskTop/Email/MailRead.aspx?Sid=" + own);
+        Assert.DoesNotContain(title + "自己", user.Html);
     }
 
     [Fact]
@@ -50,6 +59,12 @@ public class MessageTests
         Assert.Contains(text, user.Html);
         Assert.Contains("管理员", user.Html);
         Assert.Contains("测试员", user.Html);
+        // Only its receivers read it: not its sender, who is none, nor a visitor who has not signed in.
+        admin.Get("DeskTop/Msg/MsgView.aspx?Sid=" + sid);
+        Assert.DoesNotContain(text, admin.Html);
+        var visitor = new Site();
+        visitor.Get("DeskTop/Msg/MsgView.aspx?Sid=" + sid);
+        Assert.EndsWith("/NotLogin.aspx", visitor.Url.AbsolutePath);
     }
 
     [Fact]
@@ -95,6 +110,13 @@ public class MessageTests
         var user = Site.SignIn("test", "test");
         user.Get("DeskTop/Content.aspx");
         Assert.DoesNotContain(title, user.Html);
+        // Another user neither opens, sends nor replaces it by its Sid.
+        user.Get("DeskTop/Email/MailSend.aspx?Sid=" + sid);
+        Assert.DoesNotContain(title, user.Html);
+        user.Post(new() { ["hdnReceiverSid"] = TestUser, ["txTitle"] = "x" }, "bnSave");
+        user.Post(new() { ["hdnReceiverSid"] = TestUser, ["txTitle"] = "x" }, "bnSend");
+        admin.Get("DeskTop/Email/MailListC.aspx");
+        Assert.Contains(title, admin.Html);
 
         admin.Get("DeskTop/Email/MailSend.aspx?Sid=" + sid);
         Assert.Contains(title, admin.Html);

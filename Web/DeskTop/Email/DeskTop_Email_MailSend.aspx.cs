@@ -48,6 +48,7 @@ public partial class DeskTop_Email_MailSend : ParentPage
         EmailBLL bll = new EmailBLL(Page);
 
         bll.QuerySid(Sid);
+        bll.QuerySendSid(Convert.ToInt32(m_UserSid));
         DataTable dt = bll.GetList();
         bll.Close();
         bll.Dispose();
@@ -324,7 +325,7 @@ public partial class DeskTop_Email_MailSend : ParentPage
             string Sql = "";
             Sql = "update Email set Status=" + (int)Email_Receiver_Status.Send + " where Sid=@Sid";
             SqlParameter[] parms = { new SqlParameter("@Sid", Request["Sid"].ToString()) };
-            if (SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, Sql, parms).Equals(1))
+            if (IsOwnEmail(Request["Sid"]) && SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.Text, Sql, parms).Equals(1))
             {
                 this.ClientScript.RegisterStartupScript(this.GetType(), "", "<script>alert('邮件发送成功!');window.location='MailListF.aspx';</script>");
             }
@@ -341,9 +342,23 @@ public partial class DeskTop_Email_MailSend : ParentPage
         {
             string emailSid = Request["Sid"].ToString();
             SqlParameter[] parms = { new SqlParameter("@EmailSid", emailSid) };
-            SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelEmail", parms);
+            if (IsOwnEmail(emailSid))
+                SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "DelEmail", parms);
             OpeEmail((int)Email_Receiver_Status.Save);
         }
+    }
+
+    private bool IsOwnEmail(string sid)
+    {
+        int emailSid;
+        if (!int.TryParse(sid, out emailSid)) return false;
+        EmailBLL BE = new EmailBLL(this.Page);
+        BE.QuerySendSid(Convert.ToInt32(m_UserSid));
+        BE.QuerySid(emailSid);
+        DataTable dt = BE.GetList();
+        BE.Close();
+        BE.Dispose();
+        return dt.Rows.Count > 0;
     }
 
     protected void bnDel_Click(object sender, EventArgs e)

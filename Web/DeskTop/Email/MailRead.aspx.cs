@@ -50,7 +50,7 @@ public partial class DeskTop_Email_MailRead : ParentPage
         DataTable dt = eml.GetList();
         eml.Close();
         eml.Dispose();
-        if (dt.Rows.Count > 0)
+        if (dt.Rows.Count > 0 && IsOwnEmail(Sid, dt.Rows[0]["SendSid"].ToString()))
         {
             sTitle = dt.Rows[0]["Title"].ToString();
             Content = StringUtils.ToHtml(dt.Rows[0]["Content"].ToString());
@@ -87,5 +87,21 @@ public partial class DeskTop_Email_MailRead : ParentPage
             eamlat.Close();
             eamlat.Dispose();
         }
+    }
+
+    /// <summary>
+    /// 邮件是否为当前用户所有：发件人或收件人（含抄送、暗送）
+    /// </summary>
+    public bool IsOwnEmail(int Sid, string SendSid)
+    {
+        if (SendSid == m_UserSid)
+            return true;
+        EmailreceiverBLL emlreceiver = new EmailreceiverBLL(this.Page);
+        emlreceiver.QueryEmailSid(Sid);
+        emlreceiver.QueryUserSid(Convert.ToInt32(m_UserSid));
+        DataTable dt = emlreceiver.GetList();
+        emlreceiver.Close();
+        emlreceiver.Dispose();
+        return dt.Rows.Count > 0;
     }
 }

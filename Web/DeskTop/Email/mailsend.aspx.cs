@@ -43,6 +43,10 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
 
             DallaVan.Model.Email_Content ECObj =
                 (new DallaVan.BLL.Email_ContentBLL()).GetEmail_ContentModel(int.Parse(Request.QueryString["MailId"]));
+            //只能打开自己发出的邮件
+            string curstr = DallaVan.BLL.Application.GetUserName();
+            if (ECObj.EC_SenderTo != int.Parse(curstr.Substring(curstr.LastIndexOf(",") + 1)))
+                return;
                 txTitle.Text = ECObj.EC_Title;
                 txContent.Text = ECObj.EC_Content;
             dlType.SelectedValue = ECObj.EC_WarmType.ToString();
@@ -115,10 +119,16 @@ public partial class DeskTop_Email_MailSend : System.Web.UI.Page
 
     protected void bnUpload_Click(object sender, EventArgs e)
     {
+        if (FileUpload1.PostedFile == null || FileUpload1.PostedFile.FileName == "")
+        {
+            Response.Write("<script>alert('请先选择要上传的附件!');</script>");
+            return;
+        }
         int indexOf = FileUpload1.Value.LastIndexOf("\\");
         string FileUpLoadName = FileUpload1.Value.Substring(indexOf + 1);
         String FileGuiDName = System.Guid.NewGuid().ToString(); //文件唯一名称
         String FileSize = FileUpload1.PostedFile.ContentLength.ToString();  //uploadFile.PostedFile  得到的文件流。
+        FileUpload1.PostedFile.SaveAs(Server.MapPath("~/" + System.Configuration.ConfigurationManager.AppSettings["upPath"] + "/Email/" + FileGuiDName));
         ListItem li = new ListItem(FileUpLoadName);
         li.Attributes.Add("title", FileUpLoadName);
         li.Attributes.Add("realname", FileGuiDName);
