@@ -184,6 +184,16 @@ public class ForumTests
         // A user who neither moderates the board nor administers the site deletes nothing.
         user.Get("Communion/Bbs/TopicView.aspx?Sid=" + topic + "&ope=del");
         Assert.DoesNotContain("操作成功", user.Html);
+        // Nor does that user edit the topic or a reply to it.
+        admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + topic);
+        admin.Post(new() { ["txTitle"] = "回复", ["txContent"] = "回复内容" }, "bnSave");
+        var reply = Regex.Match(admin.Html, "ReplySid=(\\d+)").Groups[1].Value;
+        user.Get("Communion/Bbs/TopicEdit.aspx?Sid=" + topic);
+        user.Post(new() { ["txTitle"] = "改" }, "bnSave");
+        Assert.DoesNotContain("保存成功", user.Html);
+        user.Get("Communion/Bbs/TopicReplyE.aspx?ItemSid=" + topic + "&ReplySid=" + reply);
+        user.Post(new() { ["txContent"] = "改" }, "bnSave");
+        Assert.DoesNotContain("保存成功", user.Html);
         admin.Get("Communion/Bbs/TopicView.aspx?Sid=" + topic + "&ope=del");
         Assert.Contains("操作成功", admin.Html);
         admin.Get("Communion/Bbs/ListView.aspx?BoardSid=" + boardSid);

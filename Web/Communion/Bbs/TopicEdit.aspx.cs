@@ -38,7 +38,9 @@ public partial class Communion_Bbs_TopicEdit : ParentPage
         ItemModel.Sid = Convert.ToInt32(Request["Sid"]);
         ItemModel.Title = txTitle.Text;
         ItemModel.Content = StrEncode(txContent.Text);
-        if (ItemBLL.Edit(ItemModel))
+        // The board's moderators and the administrators edit a topic, as TopicView shows them its 编辑帖子 link.
+        if ((new Communion_Bbs_TopicView().IsMaster(ItemModel.Sid.ToString(), m_UserSid)
+            || Request.Cookies["UserRule"].Value.Trim().Equals("1")) && ItemBLL.Edit(ItemModel))
         {
             ItemBLL.Close(); ItemBLL.Dispose();
             Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('保存成功!');window.location='TopicView.aspx?Sid=" + ItemModel.Sid.ToString() + "';</script>");

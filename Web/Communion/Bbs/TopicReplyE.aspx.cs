@@ -46,7 +46,9 @@ public partial class Communion_Bbs_TopicReplyE : ParentPage
         ContentModel.Sid = Convert.ToInt32(ViewState["ReplySid"]);
         ContentModel.Title = txTitle.Text;
         ContentModel.Content = StrEncode(txContent.Text);
-        if (ContentBLL.Edit(ContentModel))
+        // The board's moderators and the administrators edit a reply, as TopicView shows them its 编辑回复 link.
+        if ((new Communion_Bbs_TopicView().IsMaster(ContentBLL.Get(ContentModel.Sid).ItemSid.ToString(), m_UserSid)
+            || Request.Cookies["UserRule"].Value.Trim().Equals("1")) && ContentBLL.Edit(ContentModel))
         {
             ContentBLL.Close(); ContentBLL.Dispose();
             Page.ClientScript.RegisterStartupScript(GetType(), "", "<script>alert('保存成功!');window.location='TopicView.aspx?Sid=" + ViewState["ItemSid"].ToString() + "';</script>");
