@@ -646,7 +646,7 @@ begin
 end $$;
 
 -- 37 UpdateFlowForm (Documents/FormMng/Savedc without ?Type=; Documents/Savedc passes only @Sid
--- "1" and @file): store the edited template; the name changes only when one is given.
+-- and @file): store the edited template; the name changes only when one is given.
 create function UpdateFlowForm(Sid int, file bytea, name varchar default null) returns integer
 language plpgsql as $$
 #variable_conflict use_column

@@ -82,6 +82,16 @@ public class WorkflowTests
         s.Get(F + "FormList.aspx");
         s.Post(new() { ["dlType"] = typeSid }, "bnQuery");
         Assert.Contains(form, s.Html);
+        // The editor saves an edited template back under its Sid; a flow using the form hands it out.
+        s.Get(F + "FlowPPub.aspx");
+        var formSid = Option(s.Html, form);
+        var flowType = Regex.Match(s.Html, "name=\"dlType\"[^>]*>\\s*<option[^>]*value=\"(\\d+)\"").Groups[1].Value;
+        s.Post(new() { ["txName"] = form, ["dlType"] = flowType, ["dlForm"] = formSid }, "bnSave");
+        s.PostFile(new(), "file", "t.doc", "FORM-EDITED"u8.ToArray(), "x", "../Savedc.aspx?Sid=" + formSid);
+        s.Get(F + "NewSel.aspx");
+        s.Post(new() { ["dlType"] = flowType, ["__EVENTTARGET"] = "dlType" });
+        s.Get(F + "Getdc3.aspx?Sid=" + Option(s.Html, form));
+        Assert.StartsWith("FORM-EDITED", s.Html);
         s.Get("Documents/Office.aspx");
         Assert.Contains("src=\"http://127.0.0.1:8080/javascripts/edit/myocx.js\"", s.Html);
     }
@@ -121,6 +131,12 @@ public class WorkflowTests
         var doc = Draft(s, flow, "草稿" + Id());
         s.Get(F + "Getdc2.aspx?Sid=" + doc);
         Assert.StartsWith("DOC-BODY-1", s.Html);
+        // Saved again by its Sid with no flow in the address, the draft takes the new document.
+        s.Get(F + "NewApply.aspx?Sid=" + doc);
+        s.PostFile(new() { ["txTitle"] = "改过", ["dlUrgent"] = "1", ["IsSave"] = "1" }, "file", "a.doc", "DOC-BODY-2"u8.ToArray(), "x", "Savedc2.aspx?Sid=" + doc);
+        Assert.Contains("保存成功!", s.Html);
+        s.Get(F + "Getdc2.aspx?Sid=" + doc);
+        Assert.StartsWith("DOC-BODY-2", s.Html);
     }
 
     [Fact]
@@ -212,6 +228,8 @@ public class WorkflowTests
         }
         var visitor = new Site();
         visitor.Get(F + "Getdc2.aspx?Sid=1");
+        Assert.EndsWith("/NotLogin.aspx", visitor.Url.AbsolutePath);
+        visitor.Get(F + "NewApply.aspx?Sid=1");
         Assert.EndsWith("/NotLogin.aspx", visitor.Url.AbsolutePath);
     }
 }

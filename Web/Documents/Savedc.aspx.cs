@@ -26,7 +26,7 @@ public partial class Documents_Savedc : ParentPage
             upload.InputStream.Read(fb, 0, upload.ContentLength);
 
             SqlParameter[] param = new SqlParameter[] { 
-                new SqlParameter("@Sid",    "1"), 
+                new SqlParameter("@Sid",    Request["Sid"]), 
                 new SqlParameter("@file", fb) 
             };
             SqlHelper.ExecuteNonQuery(ConfigurationManager.AppSettings["SQLConnString"], CommandType.StoredProcedure, "UpdateFlowForm", param);            

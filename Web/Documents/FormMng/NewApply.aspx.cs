@@ -38,6 +38,14 @@ public class Documents_FormMng_NewApply : ParentPage, System.Web.SessionState.IR
         }
     }
 
+    protected override void OnInit(EventArgs e)
+    {
+        m_ModuleCode = "";
+        base.CheckLogin(true);
+        base.CheckPerm();
+        base.OnInit(e);
+    }
+
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!Page.IsPostBack && Request["Sid"] != null)

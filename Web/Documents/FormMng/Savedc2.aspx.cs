@@ -18,7 +18,7 @@ public partial class Documents_FormMng_Savedc2 : ParentPage
         if (Request["Flow"] != null) {
             sFlow = Request["Flow"].ToString();
         }
-        StepSid =  GetFirstStep(Convert.ToInt32(sFlow));
+        if (sFlow != "") StepSid =  GetFirstStep(Convert.ToInt32(sFlow));
         sTitle = Request.Form["txTitle"].ToString();
         sUrgent = Request.Form["dlUrgent"].ToString();
         sIsSave = Request.Form["IsSave"].ToString();
