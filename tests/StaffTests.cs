@@ -139,6 +139,9 @@ public class StaffTests
         site.Post(new() { ["dlFMonth"] = "6", ["dlFDay"] = "1", ["dlTMonth"] = "6", ["dlTDay"] = "30" }, "bnQuery");
         Assert.Contains("1975-06-15", site.Html);
         Assert.DoesNotContain("1990-03-20", site.Html);
+        // A day that the month lacks bounds the range too.
+        site.Post(new() { ["dlFMonth"] = "6", ["dlFDay"] = "1", ["dlTMonth"] = "6", ["dlTDay"] = "31" }, "bnQuery");
+        Assert.Contains("1975-06-15", site.Html);
     }
 
     [Fact]

@@ -32,13 +32,13 @@ public partial class Stuff_Birthday_InfoList : ParentPage
     #region 用户绑定
     public void BindEmployee()
     {
-        // Each bound is rebuilt in the year of that person's own birthday, so only month and day
-        // are compared. For example, 1985-03-10 falls inside 03-01 to 03-31. A range whose start
-        // comes after its end, such as 12-20 to 01-10, matches no rows.
+        // Only month and day are compared, as month*100+day: 1985-03-10 (310) falls inside 03-01 to
+        // 03-31, and a chosen day that the month lacks (02-30) still bounds the range. A range whose
+        // start comes after its end, such as 12-20 to 01-10, matches no rows.
         string sql = @"select u.Sid,u.Username,p.Name,p.Sex,p.Birthday,
 d.Name dName from UserInfo u left join PerInfo p on u.Sid=p.UserSid left join Department d on p.DepartSid=d.Sid
-where IsActive=1 and birthday between
-cast(cast(datepart(year,Birthday) as varchar)+'-'+@FMonth+'-'+@FDay as datetime) and cast(cast(datepart(year,Birthday) as varchar)+'-'+@TMonth+'-'+@TDay as datetime)";
+where IsActive=1 and datepart(month,Birthday)*100+datepart(day,Birthday) between
+cast(@FMonth as int)*100+cast(@FDay as int) and cast(@TMonth as int)*100+cast(@TDay as int)";
 
         // A value of -1 means all departments, so no department filter is added.
         if (dlDeprt.SelectedValue != "-1")
