@@ -96,7 +96,7 @@ public partial class Book_Info_BookPub : ParentPage
             bm.Num = txNum.Text;
             bm.Price = txPrice.Text;
             bm.Content = txContent.Text;
-            bm.UserSid = Convert.ToInt32(bm.UserSid);
+            bm.UserSid = Convert.ToInt32(m_UserSid);
             bm.PubDate = DateTime.Now;
 
 
@@ -120,7 +120,7 @@ public partial class Book_Info_BookPub : ParentPage
             bm.Num = txNum.Text;
             bm.Price = txPrice.Text;
             bm.Content = txContent.Text;
-            bm.UserSid = Convert.ToInt32(bm.UserSid);
+            bm.UserSid = Convert.ToInt32(m_UserSid);
             // The publish date is reset to now on every save, including edits.
             bm.PubDate = DateTime.Now;
 

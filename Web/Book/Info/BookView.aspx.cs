@@ -40,6 +40,8 @@ public partial class Book_Info_BookView : ParentPage, System.Web.SessionState.IR
             DallaVan.BLL.BookBLL bllBook = new BookBLL(this.Page);
             // A non-numeric Sid makes Convert.ToInt32 throw.
             DallaVan.Model.Book mBook = bllBook.Get(Convert.ToInt32(Request["Sid"]));
+            bllBook.Close();
+            bllBook.Dispose();
 
             // Every value except Content is HTML-encoded here because the .aspx writes these
             // fields out raw with <%= %>.

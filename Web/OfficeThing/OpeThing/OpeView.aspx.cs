@@ -27,6 +27,8 @@ public partial class OfficeThing_OpeThing_OpeView : ParentPage
             DallaVan.BLL.OcthingsopeBLL OpeObj = new DallaVan.BLL.OcthingsopeBLL(this.Page);
             //实例物品操作表模型层的一个实例，并根据Sid信息赋值
             DallaVan.Model.Octhingsope Ope = OpeObj.Get(Sid);
+            OpeObj.Close();
+            OpeObj.Dispose();
             sType = Ope.OpeType.ToString();
             sPerson = Ope.OpeSid.Trim();
             sThing = GetThingName(Ope.ThingSid);  //根据ThingSid获取物品名称
