@@ -496,9 +496,7 @@ namespace DallaVan.BLL
         /// </summary>
         public void QueryPubDate(DateTime PubDate)
         {
-            // DateTime becomes text in the current culture's format, so the literal compared here
-            // depends on the server's culture settings.
-            Filter = "PubDate= '" + PubDate + "'";
+            Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>

@@ -281,9 +281,7 @@ namespace DallaVan.BLL
 		/// <param name="PubDate"></param>
 		public void QueryPubDate(DateTime PubDate)
 		{
-			// The DateTime is turned into text by its culture-dependent ToString and includes the
-			// time, so only an exact moment matches.
-			Filter="PubDate= '"+PubDate+"'";
+			Filter="PubDate= '"+PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 	}
 }

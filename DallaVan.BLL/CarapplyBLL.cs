@@ -212,7 +212,7 @@ namespace DallaVan.BLL
 
         public void QueryPubDate(DateTime PubDate)
         {
-            this.Filter = "PubDate= '" + PubDate + "'";
+            this.Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endregion
     }

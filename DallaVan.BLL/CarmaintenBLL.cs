@@ -245,9 +245,7 @@ namespace DallaVan.BLL
 		/// <param name="PubDate"></param>
 		public void QueryPubDate(DateTime PubDate)
 		{
-			// The DateTime is turned into text by its default ToString, which follows the current
-			// culture and includes the time, so only rows equal to that exact moment match.
-			Filter="PubDate= '"+PubDate+"'";
+			Filter="PubDate= '"+PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 	}
 }

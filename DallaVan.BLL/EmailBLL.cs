@@ -265,9 +265,7 @@ namespace DallaVan.BLL
 		/// <param name="Pubdate">所指定的记录</param>
 		public void QueryPubdate(DateTime Pubdate)
 		{
-			// The date is written with DateTime.ToString under the current culture, so the text
-			// varies by culture. A value with a time part matches only that exact moment.
-			this.Filter = "Pubdate= '"+Pubdate+"'";
+			this.Filter = "Pubdate= '"+Pubdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 		
 		/// <summary>

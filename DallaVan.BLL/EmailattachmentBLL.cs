@@ -153,9 +153,7 @@ namespace DallaVan.BLL
 		}
 		public void QueryFileAddedDate(DateTime FileAddedDate)
 		{
-			// The date is turned into text by the default DateTime string conversion, which
-			// follows the current culture.
-			this.Filter="FileAddedDate= '"+ FileAddedDate+"'";
+			this.Filter="FileAddedDate= '"+ FileAddedDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 	}
 }

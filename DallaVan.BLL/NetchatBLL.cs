@@ -223,9 +223,7 @@ namespace DallaVan.BLL
 
         public void QueryPubTime(DateTime PubTime)
         {
-            // The DateTime is turned to text by default, is not quoted, and its format depends on
-            // the current culture.
-            base.Filter = "PubTime= " + PubTime;
+            base.Filter = "PubTime= '" + PubTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 

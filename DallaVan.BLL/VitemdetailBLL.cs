@@ -165,9 +165,7 @@ namespace DallaVan.BLL
 
         public void QueryPubDate(DateTime PubDate)
         {
-            // The DateTime is turned to text with the current culture's default format and is
-            // quoted. The resulting SQL text depends on server culture settings.
-            base.Filter = "PubDate= '" + PubDate + "'";
+            base.Filter = "PubDate= '" + PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
 

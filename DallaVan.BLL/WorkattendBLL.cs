@@ -135,7 +135,7 @@ namespace DallaVan.BLL
 
         public void QueryWorkDate(DateTime WorkDate)
         {
-            this.Filter = "WorkDate= '" + WorkDate + "'";
+            this.Filter = "WorkDate= '" + WorkDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public void QueryTypeSid(int TypeSid)

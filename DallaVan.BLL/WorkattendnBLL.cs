@@ -160,9 +160,7 @@ namespace DallaVan.BLL
 		/// <param name="WorkDate">所指定的记录</param>
 		public void QueryWorkDate(DateTime WorkDate)
 		{
-			// Formatted with the current culture. A WorkDate that carries a time part matches only
-			// that exact moment.
-			this.Filter = "WorkDate= '"+WorkDate+"'";
+			this.Filter = "WorkDate= '"+WorkDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 		
 		/// <summary>

@@ -212,8 +212,7 @@ namespace DallaVan.BLL
 		/// <param name="PubDate">所指定的记录</param>
 		public void QueryPubDate(DateTime PubDate)
 		{
-			// Formatted with the current culture. Only an exact date-time match is found.
-			this.Filter = "PubDate= '"+PubDate+"'";
+			this.Filter = "PubDate= '"+PubDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 		}
 		
 	}
