@@ -69,6 +69,10 @@ public partial class Index : System.Web.UI.Page
                     }
                     Response.Cookies["UserPerm"].Value = sValueStr;
                     Response.Cookies["UserPerm"].Expires = System.DateTime.Now.AddHours(12);
+                    // SameSite=Strict (HttpCookie has no property for it here): a link or form on another
+                    // site reaches these pages without the sign-in, so it deletes or changes nothing.
+                    Response.Cookies["UserSid"].Path = Response.Cookies["UserNameA"].Path = "/; SameSite=Strict";
+                    Response.Cookies["UserRule"].Path = Response.Cookies["UserPerm"].Path = "/; SameSite=Strict";
                 
                
                     string sip = System.Net.Dns.Resolve(System.Environment.MachineName).AddressList[0].ToString();

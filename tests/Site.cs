@@ -12,6 +12,8 @@ public class Site
     public static readonly Uri Root = new(Environment.GetEnvironmentVariable("OA_URL") ?? "http://127.0.0.1:8080/");
     /// <summary>The cookies, kept by hand: the site's permission cookie holds commas, which CookieContainer splits.</summary>
     public readonly Dictionary<string, string> Cookies = new();
+    /// <summary>Each Set-Cookie header received, as sent.</summary>
+    public readonly List<string> SetCookies = new();
     private readonly HttpClient http;
 
     public Site()
@@ -53,6 +55,7 @@ public class Site
             var r = http.SendAsync(request).Result;
             if (r.Headers.TryGetValues("Set-Cookie", out var set))
             {
+                SetCookies.AddRange(set);
                 foreach (var c in set)
                 {
                     var pair = c.Split(';')[0];

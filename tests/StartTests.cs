@@ -13,6 +13,9 @@ public class StartTests
         Assert.Contains("window.location='Main.aspx'", site.Html);
         Assert.False(string.IsNullOrEmpty(site.Cookie("UserSid")));
         Assert.Contains(",001001002,", site.Cookie("UserPerm") ?? "");
+        // The sign-in cookies go with no request that another site starts (its link to a delete here).
+        foreach (var name in new[] { "UserSid", "UserNameA", "UserRule", "UserPerm" })
+            Assert.Contains(site.SetCookies, c => c.StartsWith(name + "=") && c.Contains("SameSite=Strict"));
         site.Get("Main.aspx");
         Assert.Contains("DeskTop/MenuLeft.aspx", site.Html);
         Assert.Contains("DeskTop/Content.aspx", site.Html);
