@@ -166,6 +166,20 @@ public class ParentPage : Page
         }
     }
 
+    /// <summary>The mail sid was sent by the signed-in user.</summary>
+    public bool IsOwnEmail(string sid)
+    {
+        int emailSid;
+        if (!int.TryParse(sid, out emailSid)) return false;
+        EmailBLL BE = new EmailBLL(this.Page);
+        BE.QuerySendSid(Convert.ToInt32(m_UserSid));
+        BE.QuerySid(emailSid);
+        DataTable dt = BE.GetList();
+        BE.Close();
+        BE.Dispose();
+        return dt.Rows.Count > 0;
+    }
+
     /// <summary>True for an upload extension that the web server would run as a page or script.</summary>
     public static bool IsScriptExtension(string ext)
     {

@@ -348,19 +348,6 @@ public partial class DeskTop_Email_MailSend : ParentPage
         }
     }
 
-    private bool IsOwnEmail(string sid)
-    {
-        int emailSid;
-        if (!int.TryParse(sid, out emailSid)) return false;
-        EmailBLL BE = new EmailBLL(this.Page);
-        BE.QuerySendSid(Convert.ToInt32(m_UserSid));
-        BE.QuerySid(emailSid);
-        DataTable dt = BE.GetList();
-        BE.Close();
-        BE.Dispose();
-        return dt.Rows.Count > 0;
-    }
-
     protected void bnDel_Click(object sender, EventArgs e)
     {
         for (int i = CheckBoxList1.Items.Count - 1; i >= 0; i--)

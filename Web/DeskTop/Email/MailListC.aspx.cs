@@ -85,19 +85,6 @@ public partial class DeskTop_Email_MailListC : ParentPage
         RecordCount = dt.Rows.Count;
     }
 
-    private bool IsOwnEmail(string sid)
-    {
-        int emailSid;
-        if (!int.TryParse(sid, out emailSid)) return false;
-        EmailBLL BE = new EmailBLL(this.Page);
-        BE.QuerySendSid(Convert.ToInt32(m_UserSid));
-        BE.QuerySid(emailSid);
-        DataTable dt = BE.GetList();
-        BE.Close();
-        BE.Dispose();
-        return dt.Rows.Count > 0;
-    }
-
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         if (e.Row.RowIndex > -1)

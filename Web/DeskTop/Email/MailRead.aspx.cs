@@ -50,7 +50,7 @@ public partial class DeskTop_Email_MailRead : ParentPage
         DataTable dt = eml.GetList();
         eml.Close();
         eml.Dispose();
-        if (dt.Rows.Count > 0 && IsOwnEmail(Sid, dt.Rows[0]["SendSid"].ToString()))
+        if (dt.Rows.Count > 0 && IsSentOrReceived(Sid, dt.Rows[0]["SendSid"].ToString()))
         {
             sTitle = dt.Rows[0]["Title"].ToString();
             Content = StringUtils.ToHtml(dt.Rows[0]["Content"].ToString());
@@ -92,7 +92,7 @@ public partial class DeskTop_Email_MailRead : ParentPage
     /// <summary>
     /// 邮件是否为当前用户所有：发件人或收件人（含抄送、暗送）
     /// </summary>
-    public bool IsOwnEmail(int Sid, string SendSid)
+    public bool IsSentOrReceived(int Sid, string SendSid)
     {
         if (SendSid == m_UserSid)
             return true;
